@@ -1,0 +1,7 @@
+namespace ISDSLibrary.StatisticDataCollection
+{
+    public class DownloadMessagesAction : BaseAction
+    {
+
+    }
+}

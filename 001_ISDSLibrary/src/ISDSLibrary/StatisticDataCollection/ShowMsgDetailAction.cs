@@ -1,0 +1,6 @@
+namespace ISDSLibrary.StatisticDataCollection
+{
+    public class ShowMsgDetailAction : BaseAction
+    {
+    }
+}

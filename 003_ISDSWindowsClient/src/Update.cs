@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using ISDSLibrary;
+using System.IO;
+
+namespace ISDSWindowsClient
+{
+    public static class Update
+    {
+        /// <summary>
+        /// The steps must keep this order. The file move puts data.dat at ISDSDBDataSet.datadatFile
+        /// before the database upgrades open it there. Any failure shows a message and is rethrown
+        /// to the caller.
+        /// </summary>
+        public static void AutomaticUpdate()
+        {
+            try
+            {
+                UpdateTo_v1_0_7(); 
+                UpdateTo_v1_1_0();
+                UpdateTo_v1_2_0();
+            }
+            catch (Exception e)
+            {
+                MessageDialogs.ShowError("Bohužel se nezdařil upgrade ze starší verze.");
+                throw e;
+            }
+        }
+
+        private static void UpdateTo_v1_0_7()
+        {
+            // copy (umisteni ve v1.0.7) -> (umisteni v novych verzich)
+            // pokud cilovy soubor (nova verze) neexistuje a ve staré existuje, kopíruj-smaž
+            string databaseFileOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.dat");
+            string configFileOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.con");
+            string dmAttachmentOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DMAttachments");
+            string signedMessagesOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "signedMessages");
+
+            // Each move happens only when the new location is still missing, so running this again
+            // after a successful move does nothing.
+            CopyAndDeleteFile(databaseFileOldLoc, ISDSDBDataSet.datadatFile);
+            CopyAndDeleteFile(configFileOldLoc, Config.configFileName);
+            CopyAndDeleteDirectory(dmAttachmentOldLoc, ISDSDBDataSet.AttachmentDirectory);
+            CopyAndDeleteDirectory(signedMessagesOldLoc, ISDSDBDataSet.SignedMessageDirectory);
+        }
+        private static void UpdateTo_v1_1_0() 
+        {
+            ISDSDBDataSet.OpenConnection();
+            ISDSDBDataSet.UpdateDataBase_v1_1_0();
+            ISDSDBDataSet.CloseConnection();
+        }
+         private static void UpdateTo_v1_2_0()
+        {
+            ISDSDBDataSet.OpenConnection();
+            ISDSDBDataSet.UpdateDataBase_v1_2_0();
+            ISDSDBDataSet.CloseConnection();
+        }
+
+        private static void CopyAndDeleteDirectory(string directoryOld, string directoryNew)
+        {
+            DirectoryInfo diOld = new DirectoryInfo(directoryOld);
+            DirectoryInfo diNew = new DirectoryInfo(directoryNew);
+
+            // aby se nemazalo, pokud nelze soubor zkopirovat
+            bool delete = true;
+
+            // An existing target directory is never touched, even if it is empty. Subdirectories
+            // of the old directory are not copied.
+            if (!diNew.Exists)
+                if (diOld.Exists)
+                {
+                    diNew.Create();
+                    FileInfo huhu;
+                    foreach (FileInfo fi in diOld.GetFiles())
+                    {
+                        // The target was just created, so name clashes cannot occur. A failing
+                        // copy is not caught and ends the whole upgrade.
+                        huhu = fi.CopyTo(Path.Combine(diNew.FullName, fi.Name));
+                        try
+                        {
+                            if (huhu != null && huhu.Exists)
+                                fi.Delete();
+                        }
+                        catch (Exception)
+                        {
+                            // Keep the old directory if any source file could not be removed.
+                            delete = false;
+                        }
+                    }
+                    if (delete)
+                    {
+                        try
+                        {
+                            // This is a non-recursive delete, so it fails while subdirectories
+                            // remain. That failure is ignored and the old directory stays.
+                            diOld.Delete();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+                }
+
+        }
+
+        public static void CopyAndDeleteFile(string fileOld, string fileNew)
+        {
+            // A copy failure propagates to the caller. A failure to delete the old file is
+            // ignored, which leaves both copies.
+            if (!File.Exists(fileNew))
+                if (File.Exists(fileOld))
+                {
+                    File.Copy(fileOld, fileNew);
+                    if (File.Exists(fileNew))
+                    {
+                        try
+                        {
+                            File.Delete(fileOld);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                    }
+                }
+        }
+     
+    }
+}

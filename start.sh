@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts the stand-in server (stubs/IsdsServer) and the program pointed at it; a virtual display where there is none.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+port="${ISDS_PORT:-8090}"
+[ -f 003_ISDSWindowsClient/bin/Debug/net48/ISDSWindowsClient.exe ] || dotnet build ISDS.sln
+bin=003_ISDSWindowsClient/bin/Debug/net48
+cfg="$bin/ISDSWindowsClient.exe.config"
+sed -i -e "s|key=\"ISDSServiceAddress\" value=\"[^\"]*\"|key=\"ISDSServiceAddress\" value=\"http://127.0.0.1:$port\"|" \
+       -e "s|key=\"UpdateVersionAddress\" value=\"[^\"]*\"|key=\"UpdateVersionAddress\" value=\"http://127.0.0.1:$port/update/version.xml\"|" "$cfg"
+mono stubs/IsdsServer/bin/Debug/net48/IsdsServer.exe "$port" & server=$!
+trap 'kill $server 2>/dev/null' EXIT
+sleep 1
+if [ -n "${DISPLAY:-}" ]; then mono "$bin/ISDSWindowsClient.exe" "$@"; else xvfb-run -a mono "$bin/ISDSWindowsClient.exe" "$@"; fi

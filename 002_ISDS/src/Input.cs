@@ -33,6 +33,10 @@ public enum tUserType {
     RECEIVER,
 
     GUARDIAN,
+
+    SYSTEM,
+
+    CERT_INFO_SYSTEM,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.9037.0")]
@@ -50,7 +54,8 @@ public enum tDbType {
 
     PFO_DANPOR,
 
-    PFO_INSSPR,
+    [System.Xml.Serialization.XmlEnumAttribute("PFO_INSSPR")]
+    PFO_INSSPRAV,
 
     PFO_AUDITOR,
 
@@ -58,11 +63,14 @@ public enum tDbType {
 
     PFO_TLUMOCNIK,
 
-    PFO_ARCH,
+    [System.Xml.Serialization.XmlEnumAttribute("PFO_ARCH")]
+    PFO_ARCHITEKT,
 
-    PFO_AIAT,
+    [System.Xml.Serialization.XmlEnumAttribute("PFO_AIAT")]
+    PFO_INZENYR,
 
-    PFO_AZI,
+    [System.Xml.Serialization.XmlEnumAttribute("PFO_AZI")]
+    PFO_GEODET,
 
     PO,
 
@@ -74,7 +82,8 @@ public enum tDbType {
 
     OVM_NOTAR,
 
-    OVM_EXEKUT,
+    [System.Xml.Serialization.XmlEnumAttribute("OVM_EXEKUT")]
+    OVM_EXEKUTOR,
 
     OVM_REQ,
 

@@ -16,13 +16,7 @@ using System.Security.Cryptography.X509Certificates;
 using WizardBase.SharedForms;
 using ISDSWindowsClient.Help;
 using System.Security.Cryptography;
-using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.Misc;
 using System.Net.Security;
-using Infragistics.Win;
-using Infragistics.Documents.Report;
-using Infragistics.Win.UltraWinPrintPreviewDialog;
-using Infragistics.Win.UltraWinDock.AutoHide;
 using ISDSLibrary.Databases;
 
 namespace ISDSWindowsClient

@@ -4,27 +4,21 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Infragistics.Documents;
-using Infragistics.Documents.Graphics;
-using Infragistics.Documents.Report;
-using Infragistics.Documents.Report.Band;
-using Infragistics.Documents.Report.Text;
-using Infragistics.Documents.Report.QuickList;
-using Infragistics.Documents.Report.Section;
-using Infragistics.Documents.Report.Table;
-using Infragistics.Documents.Report.Provider.Html;
-using Infragistics.Documents.Report.Provider.Xml;
-using Infragistics.Documents.Report.Cell;
-using Infragistics.Documents.Report.Provider;
+using Infragistics.Documents.Reports.Graphics;
+using Infragistics.Documents.Reports.Report;
+using Infragistics.Documents.Reports.Report.Band;
+using Infragistics.Documents.Reports.Report.Text;
+using Infragistics.Documents.Reports.Report.QuickList;
+using Infragistics.Documents.Reports.Report.Section;
 
-using Font = Infragistics.Documents.Graphics.Font;
-using ContentAlignment = Infragistics.Documents.Report.ContentAlignment;
+using Font = Infragistics.Documents.Reports.Graphics.Font;
+using ContentAlignment = Infragistics.Documents.Reports.Report.ContentAlignment;
 
 using ISDSLibrary;
 using ISDS;
 using System.Drawing.Drawing2D;
 using Infragistics.Win.Printing;
-using Infragistics.Documents.Report.Projection;
+using Infragistics.Documents.Reports.Report.Projection;
 
 
 
@@ -58,28 +52,28 @@ namespace ISDSWindowsClient
             ISDSDBDataSet.OpenConnection();
             message = ISDSDBDataSet.GetSavedMessage(721);
 
-            Infragistics.Documents.Graphics.Font contentTextFont;
-            Infragistics.Documents.Graphics.Font anotherContentTextFont;
-            Infragistics.Documents.Graphics.Font valueTextFont;
+            Infragistics.Documents.Reports.Graphics.Font contentTextFont;
+            Infragistics.Documents.Reports.Graphics.Font anotherContentTextFont;
+            Infragistics.Documents.Reports.Graphics.Font valueTextFont;
 
-            contentTextFont = new Infragistics.Documents.Graphics.Font("Calibri", 11.0F, Infragistics.Documents.Graphics.FontStyle.Bold);
-            anotherContentTextFont = new Infragistics.Documents.Graphics.Font("Calibri", 11.0F, Infragistics.Documents.Graphics.FontStyle.Regular);
-            valueTextFont = new Infragistics.Documents.Graphics.Font("Cambria", 13.0F, Infragistics.Documents.Graphics.FontStyle.Bold);
+            contentTextFont = new Infragistics.Documents.Reports.Graphics.Font("Calibri", 11.0F, Infragistics.Documents.Reports.Graphics.FontStyle.Bold);
+            anotherContentTextFont = new Infragistics.Documents.Reports.Graphics.Font("Calibri", 11.0F, Infragistics.Documents.Reports.Graphics.FontStyle.Regular);
+            valueTextFont = new Infragistics.Documents.Reports.Graphics.Font("Cambria", 13.0F, Infragistics.Documents.Reports.Graphics.FontStyle.Bold);
             
             
         
-            Infragistics.Documents.Report.Text.Style contentTextFontStyle = new Infragistics.Documents.Report.Text.Style(
+            Infragistics.Documents.Reports.Report.Text.Style contentTextFontStyle = new Infragistics.Documents.Reports.Report.Text.Style(
                 contentTextFont,                            // text font
-                Infragistics.Documents.Graphics.Brushes.Black     // brush color
+                Infragistics.Documents.Reports.Graphics.Brushes.Black     // brush color
                 );
-            Infragistics.Documents.Report.Text.Style anotherContentTextFontStyle = new Infragistics.Documents.Report.Text.Style(
+            Infragistics.Documents.Reports.Report.Text.Style anotherContentTextFontStyle = new Infragistics.Documents.Reports.Report.Text.Style(
                 anotherContentTextFont,                            // text font
-                Infragistics.Documents.Graphics.Brushes.Black     // brush color
+                Infragistics.Documents.Reports.Graphics.Brushes.Black     // brush color
                 );
             
-            Infragistics.Documents.Report.Text.Style valueTextFontStyle = new Infragistics.Documents.Report.Text.Style(
+            Infragistics.Documents.Reports.Report.Text.Style valueTextFontStyle = new Infragistics.Documents.Reports.Report.Text.Style(
                 valueTextFont,                            // text font
-                Infragistics.Documents.Graphics.Brushes.Black     // brush color
+                Infragistics.Documents.Reports.Graphics.Brushes.Black     // brush color
                 );
 
             ISDSDM dm = message.MessageEnvelope.DM;
@@ -87,7 +81,7 @@ namespace ISDSWindowsClient
 
             report = new Report();
             ISection section = report.AddSection();
-            section.PageOrientation = Infragistics.Documents.Report.PageOrientation.Portrait;
+            section.PageOrientation = Infragistics.Documents.Reports.Report.PageOrientation.Portrait;
             section.PageSize = PageSizes.A4;
             // Left and right margins are 60 points, top is 40 and bottom is 10, which leaves room
             // for the repeating 30-point footer and the page numbers drawn near the bottom edge.
@@ -294,7 +288,7 @@ namespace ISDSWindowsClient
         private void ultraPrintDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Convert the graphics object to an Infragistics one.
-            Infragistics.Documents.Graphics.Graphics infragisticsGraphics = new Infragistics.Documents.Graphics.Graphics(e.Graphics);
+            Infragistics.Documents.Reports.Graphics.Graphics infragisticsGraphics = new Infragistics.Documents.Reports.Graphics.Graphics(e.Graphics);
 
             // The graphics state is saved and restored around each page so transforms set while
             // drawing one page do not carry over into the next.

@@ -19,6 +19,7 @@ namespace ISDSWindowsClient
                 UpdateTo_v1_0_7(); 
                 UpdateTo_v1_1_0();
                 UpdateTo_v1_2_0();
+                UpdateTo_v3_8_0();
             }
             catch (Exception e)
             {
@@ -53,6 +54,19 @@ namespace ISDSWindowsClient
         {
             ISDSDBDataSet.OpenConnection();
             ISDSDBDataSet.UpdateDataBase_v1_2_0();
+            ISDSDBDataSet.CloseConnection();
+        }
+        private static void UpdateTo_v3_8_0()
+        {
+            ISDSDBDataSet.OpenConnection();
+            ISDSDBDataSet.UpdateDataBase_v2_0_6();
+            ISDSDBDataSet.UpdateDataBase_v2_1_0();
+            ISDSDBDataSet.UpdateDataBase_v2_1_3();
+            ISDSDBDataSet.UpdateDataBase_v3_0_0();
+            ISDSDBDataSet.UpdateDataBase_v3_1_0();
+            ISDSDBDataSet.UpdateDataBase_v3_5_0();
+            ISDSDBDataSet.UpdateDataBase_v3_6_0();
+            ISDSDBDataSet.UpdateDataBase_v3_8_0();
             ISDSDBDataSet.CloseConnection();
         }
 

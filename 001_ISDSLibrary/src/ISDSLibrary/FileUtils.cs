@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ISDS;
-using ISDS.Logging;
 
 
 namespace ISDSLibrary
@@ -67,7 +66,7 @@ namespace ISDSLibrary
                             // Matching by description and content length first separates
                             // attachments that share a name; the second lookup falls back to name
                             // alone.
-                            tFilesArrayDmFileExtended sample = dataMessage.Value.DeliveredFiles.Files.FirstOrDefault(x => x.dmFileDescr == file.dmFileDescr && (x.Item as tFile).Item.Length == file.size);
+                            tFilesArrayDmFileExtended sample = dataMessage.Value.DeliveredFiles.Files.FirstOrDefault(x => x.dmFileDescr == file.dmFileDescr && ((byte[])x.Item).Length == file.size);
                             // nějak blbě to client zpracovává, pokud to má více stejný název bez přípony, tak to je problém. Je třeba udělat porovnání i podle velikosti
                             if (sample == null)
                             {
@@ -76,7 +75,7 @@ namespace ISDSLibrary
 
                             if (sample != null)
                             {
-                                File.WriteAllBytes(destination, (sample.Item as tFile).Item);
+                                File.WriteAllBytes(destination, (byte[])sample.Item);
                             }
                             else { throw new Exception(string.Format("Attachment \"{0}\" not found in XML.", file.dmFileDescr)); }
                         }

@@ -533,6 +533,10 @@ namespace ISDSLibrary
             conn.Dispose();
             opened = false;
         }
+        public static void ReopenConnection()
+        {
+            OpenConnection();
+        }
 
 		private static void SaveISDSDM(ISDS.ISDSDM dataMessage, int id)
 		{                       
@@ -1646,6 +1650,24 @@ Convert.ToInt32(oi.eyeHole).ToString() + ")", conn);
 				}
 			}
 			return attachments.ToArray();
+		}
+
+		/// <summary>
+		/// The message's attachments whose files are in AttachmentDirectory (a message with a signed copy keeps its
+		/// attachments in that copy instead); saved[i] tells it of the i-th attachment, the array grows when too short.
+		/// </summary>
+		public static ISDS.tFilesArrayDmFileExtended[] GetSavedMessageFiles(int messageId, ref bool[] saved)
+		{
+			ISDS.tFilesArrayDmFileExtended[] files = GetAttachmentFiles(messageId);
+			if (saved == null || saved.Length < files.Length)
+				saved = new bool[files.Length];
+			List<ISDS.tFilesArrayDmFileExtended> savedFiles = new List<ISDS.tFilesArrayDmFileExtended>();
+			for (int i = 0; i < files.Length; i++)
+			{
+				if (saved[i] = File.Exists(Path.Combine(AttachmentDirectory, files[i].dmFileGuid)))
+					savedFiles.Add(files[i]);
+			}
+			return savedFiles.ToArray();
 		}
 
 		public static ISDS.tFilesArrayDmFileExtended[] GetAttachmentsOfConceptsAndNotYetDownloadedSentMessages(Guid dataBoxGuid)

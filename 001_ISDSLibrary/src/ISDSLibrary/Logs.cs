@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using WizardBase;
 using System.Text;
 
 namespace ISDSLibrary

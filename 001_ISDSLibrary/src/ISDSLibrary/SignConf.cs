@@ -1,5 +1,3 @@
-using SecureBlackbox.Base;
-using Simplified.CMS;
 using System;
 
 namespace ISDSLibrary

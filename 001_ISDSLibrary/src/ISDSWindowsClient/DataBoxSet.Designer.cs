@@ -200,7 +200,7 @@ namespace ISDSWindowsClient
             this.webServiceConfiguration1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.webServiceConfiguration1.Name = "webServiceConfiguration1";
             this.webServiceConfiguration1.Padding = new System.Windows.Forms.Padding(10, 10, 10, 10);
-            this.webServiceConfiguration1.PT = ISDS.PortalType.ctostest;
+            this.webServiceConfiguration1.PT = ISDS.PortalType.Test;
             this.webServiceConfiguration1.Size = new System.Drawing.Size(521, 75);
             this.webServiceConfiguration1.TabIndex = 6;
             // 

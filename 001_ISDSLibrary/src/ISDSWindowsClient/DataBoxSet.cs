@@ -110,7 +110,7 @@ namespace ISDSWindowsClient
             dataBoxConfiguration1.certConfiguration1.universalConfiguration1.Hidden = dataBox.Hidden;
 
             // Checking the radio button raises CheckedChanged, which shows the matching panel.
-            if (dataBox.Connection== DataBox.ConnectionType.LoginName)
+            if (dataBox.Connection== DataBox.ConnectionType.LoginPass)
             {
                 rbLoginPassConnect.Checked = true;
 
@@ -123,7 +123,7 @@ namespace ISDSWindowsClient
             {
                 rbCertificateConnect.Checked = true;
 
-                // Any connection other than LoginName and StoreCert is treated as a certificate
+                // Any connection other than LoginPass and StoreCert is treated as a certificate
                 // file.
                 if (dataBox.Connection == DataBox.ConnectionType.StoreCert)
                 {
@@ -143,10 +143,10 @@ namespace ISDSWindowsClient
         {
             if (dataBoxConfiguration1.ValidateForm())
             {
-                // With a LoginName connection whose folder check fails, the certificate panel's
+                // With a LoginPass connection whose folder check fails, the certificate panel's
                 // folder check is still evaluated as a fallback, so both panels can be validated
                 // in that case.
-                if ((dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginName &&
+                if ((dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginPass &&
                     dataBoxConfiguration1.loginPassConfiguration1.universalConfiguration1.ValidateFolderForSavingAttachments()) ||
                     dataBoxConfiguration1.certConfiguration1.universalConfiguration1.ValidateFolderForSavingAttachments())
                 {
@@ -158,7 +158,7 @@ namespace ISDSWindowsClient
 
                     dataBox.PT = webServiceConfiguration1.PT;
 
-                    if (dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginName)
+                    if (dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginPass)
                     {
                         dataBox.LoginName = dataBoxConfiguration1.loginPassConfiguration1.loginPassConnect1.LoginName;
                         // When the password is not to be saved, null is stored and EnteredPass is

@@ -176,12 +176,12 @@ namespace ISDS
     /// <summary>Authentication methods.</summary>
     public enum LoginType
     {
-        Password, Cert, HostCert, UserCert
+        LoginPass, Cert, HostCert, UserCert
     }
 
     /// <summary>Services access points.</summary>
     public enum PortalType
     {
-        CZebox, Prod
+        Test, Real
     }
 }

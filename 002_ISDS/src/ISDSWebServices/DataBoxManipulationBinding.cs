@@ -18,7 +18,7 @@ namespace ISDSWebServices {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(tRecord))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(tReturnedMessageEnvelope))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(tReturnedMessage))]
-    public class DataBoxManipulationBinding : ISDSService {
+    public partial class DataBoxManipulationBinding : ISDSService {
         
         private System.Threading.SendOrPostCallback FindDataBoxOperationCompleted;
         

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinToolbars;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 

@@ -128,10 +128,10 @@ namespace ISDSWindowsClient.DataBoxForms
             {
                 switch (ui.userType.Value)
                 {
-                    case tUserType.PRIMARY:
+                    case tUserType.PRIMARY_USER:
                         userType = "oprávněná osoba";
                         break;
-                    case tUserType.ENTRUSTED:
+                    case tUserType.ENTRUSTED_USER:
                         userType = "pověřená osoba";
                         break;
                     case tUserType.ADMINISTRATOR:

@@ -70,13 +70,13 @@ namespace ISDSWindowsClient.DataBoxForms
                     // A user type outside the four handled cases leaves the Typ column empty.
                     switch ((tUserType)userInfo.userType)
                     {
-                        case tUserType.PRIM_USER:
+                        case tUserType.PRIMARY_USER:
                             userType = "oprávněná osoba";
                             break;
-                        case tUserType.ENTR_USER:
+                        case tUserType.ENTRUSTED_USER:
                             userType = "pověřená osoba";
                             break;
-                        case tUserType.ADMIN:
+                        case tUserType.ADMINISTRATOR:
                             userType = "administrátor";
                             break;
                         case tUserType.OFFICIAL:

@@ -252,7 +252,8 @@ namespace ISDSLibrary.SharedForms
 
         private void lvStoreCertificates_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
         {
-            if (recountColumnsWidthRatio)
+            // Mono raises this while InitializeComponent sets the widths, before the ratio array exists.
+            if (recountColumnsWidthRatio && columnsWidthRatio != null)
             {
                 columnsWidthRatio[e.ColumnIndex] = (float)this.lvStoreCertificates.Columns[e.ColumnIndex].Width / (float)this.lvStoreCertificates.Width;
             }

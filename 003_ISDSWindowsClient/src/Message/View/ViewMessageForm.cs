@@ -398,8 +398,8 @@ namespace ISDSWindowsClient.Message.View
         }
 
         #region printing and exporting!
-        private Infragistics.Documents.Report.Projection.IProjectionPageCollection pages;
-        private Infragistics.Documents.Report.Report report;
+        private Infragistics.Documents.Reports.Report.Projection.IProjectionPageCollection pages;
+        private Infragistics.Documents.Reports.Report.Report report;
 
 
         /// <summary>
@@ -413,23 +413,23 @@ namespace ISDSWindowsClient.Message.View
 
         void MakeReport(string beforeDateTime)
         {       
-            Infragistics.Documents.Graphics.Font regularFont = new Infragistics.Documents.Graphics.Font(
-                "Calibri", 11, Infragistics.Documents.Graphics.FontStyle.Regular);
-            Infragistics.Documents.Graphics.Font boldFont = new Infragistics.Documents.Graphics.Font(
-                "Calibri", 11, Infragistics.Documents.Graphics.FontStyle.Bold);
-            Infragistics.Documents.Graphics.Font subHeaderFont = new Infragistics.Documents.Graphics.Font(
-                "Cambria", 13, Infragistics.Documents.Graphics.FontStyle.Bold);
-            Infragistics.Documents.Graphics.Font headerFont = new Infragistics.Documents.Graphics.Font(
-                "Cambria", 15, Infragistics.Documents.Graphics.FontStyle.Bold);
+            Infragistics.Documents.Reports.Graphics.Font regularFont = new Infragistics.Documents.Reports.Graphics.Font(
+                "Calibri", 11, Infragistics.Documents.Reports.Graphics.FontStyle.Regular);
+            Infragistics.Documents.Reports.Graphics.Font boldFont = new Infragistics.Documents.Reports.Graphics.Font(
+                "Calibri", 11, Infragistics.Documents.Reports.Graphics.FontStyle.Bold);
+            Infragistics.Documents.Reports.Graphics.Font subHeaderFont = new Infragistics.Documents.Reports.Graphics.Font(
+                "Cambria", 13, Infragistics.Documents.Reports.Graphics.FontStyle.Bold);
+            Infragistics.Documents.Reports.Graphics.Font headerFont = new Infragistics.Documents.Reports.Graphics.Font(
+                "Cambria", 15, Infragistics.Documents.Reports.Graphics.FontStyle.Bold);
 
-            Infragistics.Documents.Report.Text.Style normalStyle = new Infragistics.Documents.Report.Text.Style(
-                boldFont, Infragistics.Documents.Graphics.Brushes.Black);
-            Infragistics.Documents.Report.Text.Style valStyle = new Infragistics.Documents.Report.Text.Style(
-                regularFont, Infragistics.Documents.Graphics.Brushes.Black);
-            Infragistics.Documents.Report.Text.Style subHeaderStyle = new Infragistics.Documents.Report.Text.Style(
-                subHeaderFont, Infragistics.Documents.Graphics.Brushes.Black);
-            Infragistics.Documents.Report.Text.Style headerStyle = new Infragistics.Documents.Report.Text.Style(
-                headerFont, Infragistics.Documents.Graphics.Brushes.Black);
+            Infragistics.Documents.Reports.Report.Text.Style normalStyle = new Infragistics.Documents.Reports.Report.Text.Style(
+                boldFont, Infragistics.Documents.Reports.Graphics.Brushes.Black);
+            Infragistics.Documents.Reports.Report.Text.Style valStyle = new Infragistics.Documents.Reports.Report.Text.Style(
+                regularFont, Infragistics.Documents.Reports.Graphics.Brushes.Black);
+            Infragistics.Documents.Reports.Report.Text.Style subHeaderStyle = new Infragistics.Documents.Reports.Report.Text.Style(
+                subHeaderFont, Infragistics.Documents.Reports.Graphics.Brushes.Black);
+            Infragistics.Documents.Reports.Report.Text.Style headerStyle = new Infragistics.Documents.Reports.Report.Text.Style(
+                headerFont, Infragistics.Documents.Reports.Graphics.Brushes.Black);
 
             // Only the data-box constructors set message. A form opened for a server-box message
             // has message null, so this method and every print or export path assume a data-box
@@ -437,87 +437,87 @@ namespace ISDSWindowsClient.Message.View
             ISDSDM dm = this.message.MessageEnvelope.DM;
             int dmStatus = Convert.ToInt32(this.message.MessageEnvelope.EnvelopeInfo.MessageStatus);
 
-            this.report = new Infragistics.Documents.Report.Report();
+            this.report = new Infragistics.Documents.Reports.Report.Report();
 
-            Infragistics.Documents.Report.Section.ISection section1 =
+            Infragistics.Documents.Reports.Report.Section.ISection section1 =
                 this.report.AddSection();
-            section1.PageOrientation = Infragistics.Documents.Report.PageOrientation.Portrait;
-            section1.PageSize = Infragistics.Documents.Report.PageSizes.A4;
-            section1.PageMargins = new Infragistics.Documents.Report.Margins(
+            section1.PageOrientation = Infragistics.Documents.Reports.Report.PageOrientation.Portrait;
+            section1.PageSize = Infragistics.Documents.Reports.Report.PageSizes.A4;
+            section1.PageMargins = new Infragistics.Documents.Reports.Report.Margins(
                 60, 60, 40, 10);
 
-            Infragistics.Documents.Report.Band.IBand band =
+            Infragistics.Documents.Reports.Report.Band.IBand band =
                 section1.AddBand();
 
             // Create header            
-            Infragistics.Documents.Report.Band.IBandHeader header = band.Header;
+            Infragistics.Documents.Reports.Report.Band.IBandHeader header = band.Header;
             // Header and footer repeat on every page. The page numbering offsets below keep "n /
             // total" inside the 10-point bottom margin, level with the footer.
             header.Repeat = true;
-            header.Height = new Infragistics.Documents.Report.FixedHeight(50);
-            header.Alignment = new Infragistics.Documents.Report.ContentAlignment(
-                Infragistics.Documents.Report.Alignment.Left,
-                Infragistics.Documents.Report.Alignment.Middle);          
-            header.Borders.Bottom = new Infragistics.Documents.Report.Border(new Infragistics.Documents.Graphics.Pen(Infragistics.Documents.Graphics.Colors.Black, 2.5f));
+            header.Height = new Infragistics.Documents.Reports.Report.FixedHeight(50);
+            header.Alignment = new Infragistics.Documents.Reports.Report.ContentAlignment(
+                Infragistics.Documents.Reports.Report.Alignment.Left,
+                Infragistics.Documents.Reports.Report.Alignment.Middle);          
+            header.Borders.Bottom = new Infragistics.Documents.Reports.Report.Border(new Infragistics.Documents.Reports.Graphics.Pen(Infragistics.Documents.Reports.Graphics.Colors.Black, 2.5f));
             header.Margins.Bottom = 8;
 
-            Infragistics.Documents.Report.Text.IText text = header.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText text = header.AddText();
             text.AddContent("Datová zpráva ", headerStyle);
             text.Margins.Top = 8;
             text.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.Text.IText headerTextMessageStatus = header.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextMessageStatus = header.AddText();
             headerTextMessageStatus.AddContent("ID zprávy: ", normalStyle);
             headerTextMessageStatus.AddContent(dm.ID, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextMessageType = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextMessageType = band.AddText();
             headerTextMessageType.AddContent("Typ zprávy: ", normalStyle);
             headerTextMessageType.AddContent(this.receivedNotSent ? "doručená" : "odeslaná", valStyle);
 
 
-            Infragistics.Documents.Report.Text.IText headerTextMessageId = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextMessageId = band.AddText();
             headerTextMessageId.AddContent("Stav: ", normalStyle);
             headerTextMessageId.AddContent(ISDSLibrary.DataBox.MessageStatus2String(Convert.ToInt32(this.message.MessageEnvelope.EnvelopeInfo.MessageStatus)), valStyle);
 
-            Infragistics.Documents.Report.Text.IText senderTxt = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText senderTxt = band.AddText();
             senderTxt.AddContent("Odesílatel", subHeaderStyle);
             senderTxt.Margins.Top = 10;senderTxt.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.Text.IText headerTextSenderName = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSenderName = band.AddText();
             headerTextSenderName.AddContent("Název: ", normalStyle);
             headerTextSenderName.AddContent(dm.Sender + ((string.IsNullOrEmpty(dm.SenderAddress)) ? "" : ", " + dm.SenderAddress), valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextSenderId = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSenderId = band.AddText();
             headerTextSenderId.AddContent("ID schránky: ", normalStyle);
             headerTextSenderId.AddContent(dm.IDSender, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextSenderType = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSenderType = band.AddText();
             headerTextSenderType.AddContent("Typ schránky: ", normalStyle);
             headerTextSenderType.AddContent(ISDSLibrary.DataBox.SenderType2String(dm.SenderType), valStyle);
 
-            Infragistics.Documents.Report.Text.IText recipientTxt = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText recipientTxt = band.AddText();
             recipientTxt.AddContent("Příjemce", subHeaderStyle);
             recipientTxt.Margins.Top = 8; recipientTxt.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.Text.IText headerTextRecipientName = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextRecipientName = band.AddText();
             headerTextRecipientName.AddContent("Název: ", normalStyle);
             headerTextRecipientName.AddContent(dm.Recipient + ((string.IsNullOrEmpty(dm.RecipientAddress)) ? "" : ", " + dm.RecipientAddress), valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextRecipienttId = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextRecipienttId = band.AddText();
             headerTextRecipienttId.AddContent("ID schránky: ", normalStyle);
             headerTextRecipienttId.AddContent(dm.IDRecipient, valStyle);
 
-            Infragistics.Documents.Report.Text.IText dteTxt = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText dteTxt = band.AddText();
             dteTxt.AddContent("Časové údaje", subHeaderStyle);
             dteTxt.Margins.Top = 8; dteTxt.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.Text.IText headerTextDeliveryTime = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextDeliveryTime = band.AddText();
             headerTextDeliveryTime.AddContent("Dodáno: ", normalStyle);
             // When there is no delivery time, a sent message shows "neurčeno" and any other shows
             // "nedodáno". The acceptance time below follows the same rule with "nedoručeno".
             headerTextDeliveryTime.AddContent(this.message.MessageEnvelope.EnvelopeInfo.DeliveryTime.HasValue ? this.message.MessageEnvelope.EnvelopeInfo.DeliveryTime.Value.ToShortDateString() + " " + this.message.MessageEnvelope.EnvelopeInfo.DeliveryTime.Value.ToShortTimeString() : ISDSLibrary.DataBox.MessageIsSent(dmStatus) ? "neurčeno" : "nedodáno", valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextAcceptanceTime = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextAcceptanceTime = band.AddText();
             headerTextAcceptanceTime.AddContent("Doručeno: ", normalStyle);
             headerTextAcceptanceTime.AddContent(this.message.MessageEnvelope.EnvelopeInfo.AcceptanceTime.HasValue ? this.message.MessageEnvelope.EnvelopeInfo.AcceptanceTime.Value.ToShortDateString() + " " + this.message.MessageEnvelope.EnvelopeInfo.AcceptanceTime.Value.ToShortTimeString() : ISDSLibrary.DataBox.MessageIsSent(dmStatus) ? "neurčeno" : "nedoručeno", valStyle);
 
@@ -526,15 +526,15 @@ namespace ISDSWindowsClient.Message.View
             // with ", ". A missing stamp therefore still prints the separators.
             TimeStampForm.GetTimeStampInfo(this.SignedMessageGuid, this.receivedNotSent,
                 out tsTime, out tsSerialNumber, out tsName);
-            Infragistics.Documents.Report.Text.IText headerTextTimeStamp = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextTimeStamp = band.AddText();
             headerTextTimeStamp.AddContent("Časové razítko: ", normalStyle);
             headerTextTimeStamp.AddContent(tsTime + ", " + tsSerialNumber + ", " + tsName, valStyle);
 
-            Infragistics.Documents.Report.Text.IText generalInfoTxt = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText generalInfoTxt = band.AddText();
             generalInfoTxt.AddContent("Obecné informace", subHeaderStyle);
             generalInfoTxt.Margins.Top = 8; generalInfoTxt.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.Text.IText headerTextSubject = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSubject = band.AddText();
             headerTextSubject.AddContent("Věc: ", normalStyle);
             headerTextSubject.AddContent(dm.Annotation, valStyle);
 
@@ -545,47 +545,47 @@ namespace ISDSWindowsClient.Message.View
             if (!string.IsNullOrEmpty(dm.LegalTitlePar)) mandat += ", odst. " + dm.LegalTitlePar;
             if (!string.IsNullOrEmpty(dm.LegalTitlePoint)) mandat += ", písm. " + dm.LegalTitlePoint;
 
-            Infragistics.Documents.Report.Text.IText headerTextMandate = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextMandate = band.AddText();
             headerTextMandate.AddContent("Zmocnění: ", normalStyle);
             headerTextMandate.AddContent(mandat, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextSenderRefNumber = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSenderRefNumber = band.AddText();
             headerTextSenderRefNumber.AddContent("Naše č.j.: ", normalStyle);
             headerTextSenderRefNumber.AddContent(dm.SenderRefNumber, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextSenderIdent = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextSenderIdent = band.AddText();
             headerTextSenderIdent.AddContent("Naše sp. zn.: ", normalStyle);
             headerTextSenderIdent.AddContent(dm.SenderIdent, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextRecipientRefNumber = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextRecipientRefNumber = band.AddText();
             headerTextRecipientRefNumber.AddContent("Vaše č.j.: ", normalStyle);
             headerTextRecipientRefNumber.AddContent(dm.RecipientRefNumber, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextRecipientIdent = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextRecipientIdent = band.AddText();
             headerTextRecipientIdent.AddContent("Vaše sp. zn.: ", normalStyle);
             headerTextRecipientIdent.AddContent(dm.RecipientIdent, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextToHands = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextToHands = band.AddText();
             headerTextToHands.AddContent("K rukám: ", normalStyle);
             headerTextToHands.AddContent(dm.ToHands, valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextPersonalDelivery = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextPersonalDelivery = band.AddText();
             headerTextPersonalDelivery.AddContent("Do vl. rukou: ", normalStyle);
             // A null PersonalDelivery prints as "ne".
             headerTextPersonalDelivery.AddContent((dm.PersonalDelivery.HasValue ? dm.PersonalDelivery.Value : false) ? "ano" : "ne", valStyle);
 
-            Infragistics.Documents.Report.Text.IText headerTextAllowSubstDelivery = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText headerTextAllowSubstDelivery = band.AddText();
             headerTextAllowSubstDelivery.AddContent("Zakázat doručení fikcí: ", normalStyle);
             // The label asks whether substitute delivery is forbidden, so the flag is inverted.
             // AllowSubstDelivery false prints "ano", true prints "ne", and null prints "ne".
             headerTextAllowSubstDelivery.AddContent((dm.AllowSubstDelivery.HasValue ? !dm.AllowSubstDelivery.Value : false) ? "ano" : "ne", valStyle);
 
 
-            Infragistics.Documents.Report.Text.IText attachments = band.AddText();
+            Infragistics.Documents.Reports.Report.Text.IText attachments = band.AddText();
             attachments.AddContent("Přílohy", subHeaderStyle);
             attachments.Margins.Top = 8; attachments.Margins.Bottom = 3;
 
-            Infragistics.Documents.Report.QuickList.IQuickList Attachments = band.AddQuickList();
+            Infragistics.Documents.Reports.Report.QuickList.IQuickList Attachments = band.AddQuickList();
             Attachments.Font = regularFont;
             // Each attachment is listed by its description, in file order. Files must not be null.
             // An empty array leaves the list empty under the heading.
@@ -602,13 +602,13 @@ namespace ISDSWindowsClient.Message.View
             band.AddStretcher();
 
             // Create footer
-            Infragistics.Documents.Report.Band.IBandFooter footer = band.Footer;
+            Infragistics.Documents.Reports.Report.Band.IBandFooter footer = band.Footer;
             footer.Repeat = true;
-            footer.Height = new Infragistics.Documents.Report.FixedHeight(30);
-            footer.Alignment = new Infragistics.Documents.Report.ContentAlignment(
-                Infragistics.Documents.Report.Alignment.Left,
-                Infragistics.Documents.Report.Alignment.Middle);
-            Infragistics.Documents.Report.Text.IText footerText = footer.AddText();
+            footer.Height = new Infragistics.Documents.Reports.Report.FixedHeight(30);
+            footer.Alignment = new Infragistics.Documents.Reports.Report.ContentAlignment(
+                Infragistics.Documents.Reports.Report.Alignment.Left,
+                Infragistics.Documents.Reports.Report.Alignment.Middle);
+            Infragistics.Documents.Reports.Report.Text.IText footerText = footer.AddText();
             string credStr = beforeDateTime + " " + System.DateTime.Now.ToShortDateString() + " " + 
                 System.DateTime.Now.ToShortTimeString() + ", " + AppName.Name;
             if (License.loadedLicense != null && !string.IsNullOrEmpty(License.loadedLicense.name)) credStr += " " + License.loadedLicense.name;
@@ -616,12 +616,12 @@ namespace ISDSWindowsClient.Message.View
                 valStyle);
 
             // bottom numbering
-            Infragistics.Documents.Report.Section.PageNumbering pageNumberingFooter = section1.PageNumbering;
+            Infragistics.Documents.Reports.Report.Section.PageNumbering pageNumberingFooter = section1.PageNumbering;
             pageNumberingFooter.Style = valStyle;
             pageNumberingFooter.Template = "[Page #] / [TotalPages]";
             pageNumberingFooter.SkipFirst = false;
-            pageNumberingFooter.Alignment.Horizontal = Infragistics.Documents.Report.Alignment.Right;
-            pageNumberingFooter.Alignment.Vertical = Infragistics.Documents.Report.Alignment.Bottom;            
+            pageNumberingFooter.Alignment.Horizontal = Infragistics.Documents.Reports.Report.Alignment.Right;
+            pageNumberingFooter.Alignment.Vertical = Infragistics.Documents.Reports.Report.Alignment.Bottom;            
             pageNumberingFooter.OffsetX = -40;
             pageNumberingFooter.OffsetY = -18;           
         }        
@@ -675,7 +675,7 @@ namespace ISDSWindowsClient.Message.View
             // Each page is drawn at the printer's own scale. The margin sizes are worked out but
             // never passed to Draw, so the layout comes only from the report's own section
             // margins.
-            Infragistics.Documents.Graphics.Graphics g = new Infragistics.Documents.Graphics.Graphics(e.Graphics);
+            Infragistics.Documents.Reports.Graphics.Graphics g = new Infragistics.Documents.Reports.Graphics.Graphics(e.Graphics);
             g.SaveState();
             // PrintPageEventArgs gives margins in hundredths of an inch, and the report works in
             // points (1/72 inch). For example, a left margin of 100 is one inch, which becomes 72
@@ -688,7 +688,7 @@ namespace ISDSWindowsClient.Message.View
             // currentPrintPageNumber must be reset to 0 before every print run. Otherwise a second
             // run starts past the end of pages and indexing fails. Every entry point (preview,
             // print, preview's Print button) sets it back to 0.
-            Infragistics.Documents.Report.Projection.IProjectionPage page = pages[currentPrintPageNumber];
+            Infragistics.Documents.Reports.Report.Projection.IProjectionPage page = pages[currentPrintPageNumber];
             float horizontalScale = fWidth / page.Width;
             float verticalScale = fHeight / page.Height;
             page.Draw(g);
@@ -718,7 +718,7 @@ namespace ISDSWindowsClient.Message.View
                         // confirmation is shown. Errors from Publish are reported as a failed
                         // save.
                         this.report.Publish(savePDFFileDialog.FileName,
-                            Infragistics.Documents.Report.FileFormat.PDF);
+                            Infragistics.Documents.Reports.Report.FileFormat.PDF);
                         try
                         {
                             Process.Start(savePDFFileDialog.FileName);
@@ -750,7 +750,7 @@ namespace ISDSWindowsClient.Message.View
                     try
                     {
                         this.report.Publish(saveXPSFileDialog.FileName,
-                            Infragistics.Documents.Report.FileFormat.XPS);
+                            Infragistics.Documents.Reports.Report.FileFormat.XPS);
                         try
                         {
                             Process.Start(saveXPSFileDialog.FileName);
@@ -782,7 +782,7 @@ namespace ISDSWindowsClient.Message.View
 
                 this.MakeReport("Exportováno:");
                 pages = this.report.Generate();
-                this.report.Publish(tempfile, Infragistics.Documents.Report.FileFormat.PDF);
+                this.report.Publish(tempfile, Infragistics.Documents.Reports.Report.FileFormat.PDF);
             }
             catch (Exception exception)
             {
@@ -808,7 +808,7 @@ namespace ISDSWindowsClient.Message.View
 
                 this.MakeReport("Exportováno:");
                 pages = this.report.Generate();
-                this.report.Publish(tempfile, Infragistics.Documents.Report.FileFormat.XPS);
+                this.report.Publish(tempfile, Infragistics.Documents.Reports.Report.FileFormat.XPS);
             }
             catch (Exception exception)
             {

@@ -92,9 +92,9 @@ namespace ISDSLibrary.Business.AddressBook
                 // InvalidCastException for the whole group.
                 int IdContact = (int)row["IdContact"];
                 int IdGroup2 = (int)row["IdGroup"];
-                // DataBoxGuid is stored as text; a NULL column yields no box, while an empty
-                // string written by InsertContact or Save would fail to parse as a Guid here.
-                Guid? DataBoxGuid = (row["DataBoxGuid"] != DBNull.Value ? new Guid?(new Guid((string)row["DataBoxGuid"])) : new Guid?());
+                // DataBoxGuid is stored as text; a NULL column and the empty string written by
+                // InsertContact or Save for a contact without a box both yield no box.
+                Guid? DataBoxGuid = (row["DataBoxGuid"] != DBNull.Value && (string)row["DataBoxGuid"] != "" ? new Guid?(new Guid((string)row["DataBoxGuid"])) : new Guid?());
                 string DisplayName = (string)row["DisplayName"];
                 string Email = (string)row["Email"];
                 string Phone = (string)row["Phone"];

@@ -32,11 +32,11 @@ namespace ISDSWindowsClient.Configuration.DataBox
             }
             get
             {
-                // The getter returns Ostrý whenever the test radio is unchecked, so the value
-                // round-trips only as Test or Ostrý.
+                // The getter returns Real whenever the test radio is unchecked, so the value
+                // round-trips only as Test or Real.
                 if (rbTestConnAddress.Checked)
                     return ISDS.PortalType.Test;
-                return ISDS.PortalType.Ostrý;
+                return ISDS.PortalType.Real;
             }
         }
 

@@ -1,0 +1,68 @@
+// Stand-in for the SecureBlackbox library (namespace SBTSPClient): time-stamp (RFC 3161) clients
+// and the time-stamp token reader, done with BouncyCastle.
+using System;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Tsp;
+using SBMessages;
+
+namespace SBTSPClient
+{
+    public abstract class TElCustomTSPClient
+    {
+        protected TElCustomTSPClient()
+        {
+            HashAlgorithm = SignedDataBuilder.SB_ALGORITHM_DGST_SHA1;
+        }
+
+        public int HashAlgorithm { get; set; }
+
+        /// <summary>Sends the time-stamp request to the authority and gives back its answer (a TimeStampResp).</summary>
+        internal abstract byte[] SendRequest(byte[] request);
+
+        /// <summary>Has the data time-stamped; gives the encoded time-stamp token or an error code.</summary>
+        internal int Timestamp(byte[] data, out byte[] token)
+        {
+            token = null;
+            string digestOid = SignedDataBuilder.DigestOid(HashAlgorithm);
+            if (digestOid == null) return SBMessages.__Global.SB_MESSAGE_ERROR_UNSUPPORTED_ALGORITHM;
+
+            TimeStampRequestGenerator generator = new TimeStampRequestGenerator();
+            generator.SetCertReq(true);
+            TimeStampRequest request = generator.Generate(digestOid, DigestUtilities.CalculateDigest(digestOid, data),
+                Org.BouncyCastle.Math.BigInteger.ValueOf(DateTime.UtcNow.Ticks));
+
+            TimeStampResponse response = new TimeStampResponse(SendRequest(request.GetEncoded()));
+            try
+            {
+                response.Validate(request);
+            }
+            catch (TspException)
+            {
+                return SBMessages.__Global.SB_MESSAGE_ERROR_TIMESTAMPING_FAILED;
+            }
+            if (response.TimeStampToken == null) return SBMessages.__Global.SB_MESSAGE_ERROR_TIMESTAMPING_FAILED;
+
+            token = response.TimeStampToken.GetEncoded();
+            return 0;
+        }
+    }
+
+    /// <summary>Reads a time-stamp token (CMS SignedData holding a TSTInfo).</summary>
+    public class TElClientTSPInfo
+    {
+        /// <summary>Returns 0 when the data is a time-stamp token, else an error code.</summary>
+        public int ParseCMS(byte[] data)
+        {
+            try
+            {
+                new TimeStampToken(new CmsSignedData(data));
+                return 0;
+            }
+            catch (Exception)
+            {
+                return SBMessages.__Global.SB_MESSAGE_ERROR_INVALID_FORMAT;
+            }
+        }
+    }
+}

@@ -5,29 +5,15 @@ using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.ComponentModel;
-using SecureBlackbox;
 
 using ComponentFactory.Krypton.Toolkit;
 
 using ISDS;
 using ISDSLibrary;
-using ISDSLibrary.Messages;
 using ISDSWebServices;
-using ISDSWindowsClient.Box;
-using ISDSWindowsClient.Box.Create;
-using ISDSWindowsClient.Box.Update;
 using ISDSWindowsClient.Message;
 using ISDSWindowsClient.Message.New;
 using ISDSWindowsClient.Message.View;
-using ISDSWindowsClient.Message.DownloadSync;
-using ISDSWindowsClient.User.Update;
-using ISDSLibrary.Databases;
-using ISDSWindowsClient.Compatibility.Tabs;
-using Signature;
-using ISDSWindowsClient.OtherDialogForms;
-using ISDSLibrary.BusinessRules;
-using ISDSLibrary.Utils;
-using AccountManagementService;
 using ISDSWindowsClient.Settings;
 
 namespace ISDSWindowsClient
@@ -176,12 +162,12 @@ namespace ISDSWindowsClient
                         selectedDataBox = dataBox;
                         break;
 
-                    // Shared boxes are matched by the dbID of their underlying DataBox, not by the
-                    // sharing entry.
+                    // Shared boxes are matched by the DataBoxGuid of their underlying DataBox, not by
+                    // the sharing entry.
                     case "SHAREDDATABOX":
                         SharedDataBox sharedDataBox = sharedDataBoxes.Find(delegate(SharedDataBox sdb)
                         {
-                            return sdb.DataBox.dbID == new Guid(boxId); });
+                            return sdb.DataBox.DataBoxGuid == new Guid(boxId); });
 
                         khSharedDataBox.Text = (sharedDataBox != null) ? sharedDataBox.SharingName : "SHAREDDATABOX NENALEZEN";
                         SwitchRightPanel(panelSharedDataBox);
@@ -192,7 +178,7 @@ namespace ISDSWindowsClient
                     case "SHAREDDATABOX-INBOX":
                         sharedDataBox = sharedDataBoxes.Find(delegate(SharedDataBox sdb)
                         {
-                            return sdb.DataBox.dbID == new Guid(boxId);
+                            return sdb.DataBox.DataBoxGuid == new Guid(boxId);
                         });
 
                         // Each folder of a shared box is shown only when the matching sharing
@@ -224,7 +210,7 @@ namespace ISDSWindowsClient
                     case "SHAREDDATABOX-SENT":
                         sharedDataBox = sharedDataBoxes.Find(delegate(SharedDataBox sdb)
                         {
-                            return sdb.DataBox.dbID == new Guid(boxId);
+                            return sdb.DataBox.DataBoxGuid == new Guid(boxId);
                         });
 
                         if (sharedDataBox.Rights.Sent)
@@ -251,7 +237,7 @@ namespace ISDSWindowsClient
                     case "SHAREDDATABOX-SCRAPPED":
                         sharedDataBox = sharedDataBoxes.Find(delegate(SharedDataBox sdb)
                         {
-                            return sdb.DataBox.dbID == new Guid(boxId);
+                            return sdb.DataBox.DataBoxGuid == new Guid(boxId);
                         });
 
                         if (sharedDataBox.Rights.Scrapped)
@@ -278,7 +264,7 @@ namespace ISDSWindowsClient
                     case "SHAREDDATABOX-CONCEPTS":
                         sharedDataBox = sharedDataBoxes.Find(delegate(SharedDataBox sdb)
                         {
-                            return sdb.DataBox.dbID == new Guid(boxId);
+                            return sdb.DataBox.DataBoxGuid == new Guid(boxId);
                         });
 
                         if (sharedDataBox.Rights.Concepts)
@@ -319,7 +305,7 @@ namespace ISDSWindowsClient
                         {
                             // Server boxes use their own list view, their own filter field and
                             // their own status counter.
-                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.Inbox);
+                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.ACCEPTED);
                         }
                         // HOURGLASS OFF
                         SwitchRightPanel(panelServerBoxMessages);
@@ -356,7 +342,7 @@ namespace ISDSWindowsClient
                         // HOURGLASS ON
                         using (CursorKeeper hourglass = new CursorKeeper(Cursors.WaitCursor))
                         {
-                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.ToAccept);
+                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.TOACCEPT);
                         }
                         // HOURGLASS OFF
                         SwitchRightPanel(panelServerBoxMessages);
@@ -369,7 +355,7 @@ namespace ISDSWindowsClient
                         // HOURGLASS ON
                         using (CursorKeeper hourglass = new CursorKeeper(Cursors.WaitCursor))
                         {
-                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.ServingRoom);
+                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.SERVINGROOM);
                         }
                         // HOURGLASS OFF
                         SwitchRightPanel(panelServerBoxMessages);
@@ -547,7 +533,7 @@ namespace ISDSWindowsClient
                 // MessageStatus is stored as text, and int.Parse throws if it is not numeric. The
                 // read state comes from the status as it was before any marking below.
                 int status = int.Parse(cmi.messageInfo.EnvelopeInfo.MessageStatus);
-                bool viewed = DataBox.MessageIsRead(status);
+                bool viewed = DataBox.MessageIsRead(cmi);
                 DataBox currentDataBox = (selectedSharedDataBox != null)
                     ? selectedSharedDataBox.DataBox : selectedDataBox;
 
@@ -737,8 +723,7 @@ namespace ISDSWindowsClient
             HourglassDialogParams hourglassDialogParams = (HourglassDialogParams)e.Argument;
             DataBox currentDataBox = (selectedSharedDataBox != null)
                     ? selectedSharedDataBox.DataBox : selectedDataBox;
-            hourglassDialogParams.success = currentDataBox.SynchronizedMarkMessageAsDownloaded(hourglassDialogParams.cmi,
-                out hourglassDialogParams.exception);
+            hourglassDialogParams.success = currentDataBox.SynchronizedMarkMessageAsDownloaded(hourglassDialogParams.cmi);
             e.Result = hourglassDialogParams;
         }
 

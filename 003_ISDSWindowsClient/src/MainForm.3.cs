@@ -9,15 +9,12 @@ using ISDSLibrary.SharedForms.Configuration.DataBox;
 using ISDSWindowsClient.AddressBook;
 using ISDSWindowsClient.Message.New;
 using ISDSWindowsClient.Message.View;
-using WizardBase;
 using ComponentFactory.Krypton.Toolkit;
 using System.Drawing;
 using System.Security.Cryptography.X509Certificates;
-using WizardBase.SharedForms;
 using ISDSWindowsClient.Help;
 using System.Security.Cryptography;
 using System.Net.Security;
-using ISDSLibrary.Databases;
 
 namespace ISDSWindowsClient
 {
@@ -264,7 +261,7 @@ namespace ISDSWindowsClient
 
         private void oAplikaciToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form frmAbout = new MivavoAboutDialog();
+            Form frmAbout = new AboutDialog();
             switch (frmAbout.ShowDialog())
             {
                 case DialogResult.OK:

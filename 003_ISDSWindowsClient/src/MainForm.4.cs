@@ -11,9 +11,6 @@ using System.Net.Security;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Security.Cryptography.X509Certificates;
-using SecureBlackbox.Base;
-using SecureBlackbox.KeyManagement;
-using SecureBlackbox.Pkcs7;
 
 namespace ISDSWindowsClient
 {
@@ -699,16 +696,17 @@ namespace ISDSWindowsClient
 
         private void SetPasswordExpirationDateAsync(ISDSLibrary.DataBox databox)
         {
-            DateTime? pwdexdate = databox.GetPasswordExpirationDate();
+            bool loaded, loadedFromXml;
+            DateTime? pwdexdate = databox.GetPasswordExpirationDate(false, out loaded, out loadedFromXml);
             // A null date shows the placeholder text instead of a date.
             string strPwdExpDate = pwdexdate.HasValue ? pwdexdate.Value.ToShortDateString() + " " + pwdexdate.Value.ToShortTimeString() : "nenačteno";
             SetPasswordExpirationDateTextAsync(strPwdExpDate);
             // The warning is shown at most once per mailbox, tracked by the flag. It appears only
-            // for online mailboxes, only when the user enabled the check, and only when expiry
-            // falls within the configured number of days but has not yet passed. For example, with
+            // for mailboxes that are not deactivated, only when the user enabled the check, and only
+            // when expiry falls within the configured number of days but has not yet passed. For example, with
             // 7 days and expiry in 5 days it shows; at expiry in 10 days, or already expired, it
             // does not.
-            if (loggedUser.checkDataBoxPasswordExpiration && databox.connectionType == ISDSLibrary.DataBox.ConnectionType.Online && !databox.PasswordExpirationWarningShown && pwdexdate.HasValue && DateTime.Now.AddDays(loggedUser.checkDataBoxPasswordExpirationShowWarningDays) >= pwdexdate.Value && DateTime.Now < pwdexdate.Value)
+            if (loggedUser.checkDataBoxPasswordExpiration && !databox.Deactivated && !databox.PasswordExpirationWarningShown && pwdexdate.HasValue && DateTime.Now.AddDays(loggedUser.checkDataBoxPasswordExpirationShowWarningDays) >= pwdexdate.Value && DateTime.Now < pwdexdate.Value)
             {
                 MessageBoxShowAsync("Brzy vyprší platnost hesla u datové schránky: " + strPwdExpDate + ". Změňte si prosím své heslo včas.", "Heslo k datové schránce \"" +  databox.DataBoxName  + "\"", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 databox.PasswordExpirationWarningShown = true;
@@ -772,8 +770,9 @@ namespace ISDSWindowsClient
                     using (new CursorKeeper(Cursors.WaitCursor))
                     {
                        // Passing true is used for the explicit user request; the background path
-                       // calls the overload without it.
-                       pwdexdate = selectedDataBox.GetPasswordExpirationDate(true);
+                       // passes false and reads the stored date.
+                       bool loaded, loadedFromXml;
+                       pwdexdate = selectedDataBox.GetPasswordExpirationDate(true, out loaded, out loadedFromXml);
                     }
                     string message = "Vaše heslo platí do: " + (pwdexdate.HasValue ? pwdexdate.Value.ToShortDateString() + " " + pwdexdate.Value.ToShortTimeString() : "-");
                     MessageBox.Show(this, message, "Datová schránka " + selectedDataBox.DataBoxId, MessageBoxButtons.OK, MessageBoxIcon.Information);

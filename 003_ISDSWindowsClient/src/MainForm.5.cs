@@ -5,16 +5,10 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using ISDSLibrary;
 using ISDS;
-using ISDSLibrary.Reports;
 using ISDSWindowsClient.Message.New;
-using ISDSLibrary.Dagi;
 using System.Drawing;
 using System.Xml.Serialization;
-using ISDSLibrary.Settings;
-using ISDSLibrary.XmlTvar;
 using System.Net.Mail;
-using ISDSLibrary.EPodatelna;
-using ISDSWindowsClient.New;
 using ISDSLibrary.SharedForms;
 
 namespace ISDSWindowsClient
@@ -52,9 +46,7 @@ namespace ISDSWindowsClient
         {
             InitializeComponent();
             this.Text = this.Text + " v. " + Application.ProductVersion;
-            this.statusBarLabelApplicationVersion.Text = "Verze aplikace: " + Application.ProductVersion;
-            // Time-zone setup runs once per process, even if several main forms are created.
-            if(!MivavoGlobal.timesAlreadyInitilized) MivavoGlobal.initializeTimeZone();
+            this.toolStripStatusLabel1.Text = "Verze aplikace: " + Application.ProductVersion;
         }
 
         #region delegates
@@ -63,6 +55,11 @@ namespace ISDSWindowsClient
         /// itself on the control's thread via Invoke, which blocks until done; otherwise it changes
         /// the control directly.
         /// </summary>
+#if CLIENT_MESSAGE_INFO_CLASS
+        // SetListViewItemAsRead, SetCircleLabel and SetListViewItemFromCmi are written for list rows
+        // holding a ClientMessageInfo class (Read, Subject, ...) and for a circle label, neither of
+        // which this program has (its ClientMessageInfo is the ISDSLibrary struct). Nothing calls
+        // them, so they stay out of the build.
         private delegate void SetListViewItemAsReadCallback(ListView lv, ListViewItem lvi);
         private void SetListViewItemAsRead(ListView lv, ListViewItem lvi)
         {
@@ -86,6 +83,8 @@ namespace ISDSWindowsClient
         }
 
 
+#endif
+
         private delegate void RemoveListViewItemCallback(ListView lv, ListViewItem lvi);
         private void RemoveListViewItem(ListView lv, ListViewItem lvi)
         {
@@ -103,14 +102,14 @@ namespace ISDSWindowsClient
         private delegate void RemoveTreeNodeCallback(TreeNode tn);
         private void RemoveTreeNode(TreeNode tn)
         {
-            if (treeView1.InvokeRequired)
+            if (tvLeftPanel.InvokeRequired)
             {
                 RemoveTreeNodeCallback d = new RemoveTreeNodeCallback(RemoveTreeNode);
-                treeView1.Invoke(d, new object[] { tn });
+                tvLeftPanel.Invoke(d, new object[] { tn });
             }
             else
             {
-                treeView1.Nodes.Remove(tn);
+                tvLeftPanel.Nodes.Remove(tn);
             }
         }
 
@@ -118,7 +117,7 @@ namespace ISDSWindowsClient
 
         private void SetStatusLabel(string text)
         {
-            if (toolStripStatusLabelBlueOperations.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 SetToolStripStatusLabelCallback d = new SetToolStripStatusLabelCallback(SetStatusLabel);
                 // Invoke goes through the form, not the label, because a ToolStripStatusLabel is
@@ -127,14 +126,15 @@ namespace ISDSWindowsClient
             }
             else
             {
-                toolStripStatusLabelBlueOperations.Text = text;
+                toolStripStatusLabel1.Text = text;
                 // Tag keeps a copy of the text so it can be restored after being replaced
                 // temporarily.
-                toolStripStatusLabelBlueOperations.Tag = text;
+                toolStripStatusLabel1.Tag = text;
             }
         }
 
         private delegate void SetLabelCallback(string text);
+#if CLIENT_MESSAGE_INFO_CLASS
         private void SetCircleLabel(string text)
         {
             if (circleLabel1.InvokeRequired)
@@ -192,13 +192,15 @@ namespace ISDSWindowsClient
             }
         }
 
+#endif
+
         private delegate void InsertTreeNodeCallback(TreeNode wheretn, int index, TreeNode addtn);
         private void InsertTreeNode(TreeNode wheretn, int index, TreeNode addtn)
         {
-            if (treeView1.InvokeRequired)
+            if (tvLeftPanel.InvokeRequired)
             {
                 InsertTreeNodeCallback d = new InsertTreeNodeCallback(InsertTreeNode);
-                treeView1.Invoke(d, new object[] { wheretn, index, addtn });
+                tvLeftPanel.Invoke(d, new object[] { wheretn, index, addtn });
             }
             else
             {
@@ -209,10 +211,10 @@ namespace ISDSWindowsClient
         private delegate void SetTreeNodeTextCallback(TreeNode tn, String text);
         private void SetTreeNodeText(TreeNode tn, String text)
         {
-            if (treeView1.InvokeRequired)
+            if (tvLeftPanel.InvokeRequired)
             {
                 SetTreeNodeTextCallback d = new SetTreeNodeTextCallback(SetTreeNodeText);
-                treeView1.Invoke(d, new object[] { tn, text });
+                tvLeftPanel.Invoke(d, new object[] { tn, text });
             }
             else
             {
@@ -223,10 +225,10 @@ namespace ISDSWindowsClient
         private delegate void SetTreeNodeFontCallback(TreeNode tn,Font font);
         private void SetTreeNodeTextFont(TreeNode tn, Font font)
         {
-            if (treeView1.InvokeRequired)
+            if (tvLeftPanel.InvokeRequired)
             {
                 SetTreeNodeFontCallback d = new SetTreeNodeFontCallback(SetTreeNodeTextFont);
-                treeView1.Invoke(d, new object[] { tn,font });
+                tvLeftPanel.Invoke(d, new object[] { tn,font });
             }
             else
             {

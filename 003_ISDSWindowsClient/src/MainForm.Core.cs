@@ -893,7 +893,9 @@ namespace ISDSWindowsClient
             {
                 ListViewItem item = new ListViewItem("");
                 item.Tag = message;
-                item.ImageIndex = message.IsReceivedNotSent && !DataBox.MessageIsRead(message.MessageStatus) ? 0 : 1;
+                // Unread received messages (delivered or accepted, not yet read) get the first image.
+                item.ImageIndex = message.IsReceivedNotSent &&
+                    (DataBox.MessageIsDelivered(message.MessageStatus) || DataBox.MessageIsAccepted(message.MessageStatus)) ? 0 : 1;
                 item.SubItems.Add(message.DeliveryTime.HasValue ? message.DeliveryTime.Value.ToString("g") : "");
                 item.SubItems.Add(message.AcceptanceTime.HasValue ? message.AcceptanceTime.Value.ToString("g") : "");
                 item.SubItems.Add(message.Recipient);

@@ -60,7 +60,10 @@ namespace Infragistics.Documents.Reports.Report
         {
             System.Drawing.Graphics g = graphics.Target;
             System.Drawing.Drawing2D.GraphicsState state = g.Save();
-            g.PageUnit = System.Drawing.GraphicsUnit.Point;
+            // Points as world units; fonts sized in those units (libgdiplus misplaces text drawn
+            // with PageUnit Point).
+            g.PageUnit = System.Drawing.GraphicsUnit.Pixel;
+            g.ScaleTransform(g.DpiX / 72f, g.DpiY / 72f);
             foreach (LineItem line in Lines)
             {
                 using (System.Drawing.Pen pen = new System.Drawing.Pen(line.Pen.Color.ToDrawing(), line.Pen.Width))
@@ -70,7 +73,7 @@ namespace Infragistics.Documents.Reports.Report
             }
             foreach (TextItem text in Texts)
             {
-                using (System.Drawing.Font font = new System.Drawing.Font(text.Font.Name, text.Font.Size, (System.Drawing.FontStyle)(int)text.Font.Style, System.Drawing.GraphicsUnit.Point))
+                using (System.Drawing.Font font = TextMetrics.DrawingFont(text.Font))
                 using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(text.Brush.Color.ToDrawing()))
                 {
                     g.DrawString(text.Text, font, brush, text.X, text.Y, System.Drawing.StringFormat.GenericTypographic);
@@ -90,11 +93,16 @@ namespace Infragistics.Documents.Reports.Report
     }
 
     /// <summary>
-    /// Text widths by a Helvetica-like average per character (the PDF file uses Helvetica), so the
-    /// same line breaks serve the drawn pages and the published files.
+    /// Text widths: the larger of the width System.Drawing measures for the font (what the drawn
+    /// pages show) and a Helvetica-like average per character (what the PDF file shows), so the
+    /// same line breaks serve the drawn pages and the published files without overlaps.
     /// </summary>
     internal static class TextMetrics
     {
+        private static readonly System.Drawing.Graphics Measure = MeasuringGraphics();
+        private static readonly System.Drawing.StringFormat Format = MeasuringFormat();
+        private static readonly Dictionary<Font, System.Drawing.Font> Fonts = new Dictionary<Font, System.Drawing.Font>();
+
         public static float Width(string text, Font font)
         {
             float em = 0;
@@ -109,7 +117,37 @@ namespace Infragistics.Documents.Reports.Report
                 else
                     em += 0.52f;
             }
-            return em * font.Size * (font.Bold ? 1.04f : 1f);
+            float average = em * font.Size * (font.Bold ? 1.04f : 1f);
+            System.Drawing.Font drawingFont;
+            lock (Fonts)
+            {
+                if (!Fonts.TryGetValue(font, out drawingFont))
+                {
+                    drawingFont = DrawingFont(font);
+                    Fonts[font] = drawingFont;
+                }
+                return System.Math.Max(average, Measure.MeasureString(text, drawingFont, System.Drawing.PointF.Empty, Format).Width);
+            }
+        }
+
+        /// <summary>The System.Drawing font, sized in world units that stand for points.</summary>
+        public static System.Drawing.Font DrawingFont(Font font)
+        {
+            return new System.Drawing.Font(font.Name, font.Size, (System.Drawing.FontStyle)(int)font.Style, System.Drawing.GraphicsUnit.Pixel);
+        }
+
+        private static System.Drawing.Graphics MeasuringGraphics()
+        {
+            System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(1, 1));
+            graphics.PageUnit = System.Drawing.GraphicsUnit.Pixel;
+            return graphics;
+        }
+
+        private static System.Drawing.StringFormat MeasuringFormat()
+        {
+            System.Drawing.StringFormat format = (System.Drawing.StringFormat)System.Drawing.StringFormat.GenericTypographic.Clone();
+            format.FormatFlags |= System.Drawing.StringFormatFlags.MeasureTrailingSpaces;
+            return format;
         }
 
         public static float LineHeight(Font font)

@@ -17,10 +17,13 @@ namespace ComponentFactory.Krypton.Toolkit
             return string.IsNullOrEmpty(extraText) ? 0 : ExtraTextGap + TextRenderer.MeasureText(extraText, control.Font).Width;
         }
 
-        /// <summary>After content changed: a self-sizing control takes its new preferred size, and redraws.</summary>
+        /// <summary>
+        /// After content changed: a self-sizing label takes its new preferred size, and the control redraws.
+        /// (A self-sizing button only grows past the size it was given, which the layout does by itself.)
+        /// </summary>
         internal static void Refit(Control control)
         {
-            if (control.AutoSize)
+            if (control.AutoSize && control is Label)
                 control.Size = control.PreferredSize;
             control.Invalidate();
         }

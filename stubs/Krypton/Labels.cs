@@ -1,6 +1,6 @@
 // Stand-in for the Krypton Toolkit (ComponentFactory.Krypton.Toolkit): KryptonLabel, KryptonLinkLabel,
 // KryptonWrapLabel and KryptonHeader on the Windows Forms Label/LinkLabel. Krypton labels size themselves to
-// their content and centre their text vertically; style and palette properties only hold their values.
+// their content; style and palette properties only hold their values.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -151,13 +151,12 @@ namespace ComponentFactory.Krypton.Toolkit
         }
     }
 
+    /// <summary>
+    /// A label whose text wraps within its width. The size the designer code gives is the wrapped size, so the
+    /// label keeps it (a self-sizing Windows Forms label would put the text on one line).
+    /// </summary>
     public class KryptonWrapLabel : Label
     {
-        public KryptonWrapLabel()
-        {
-            AutoSize = true;
-        }
-
         public LabelStyle LabelStyle { get; set; }
 
         public PaletteMode PaletteMode { get; set; }

@@ -272,9 +272,11 @@ namespace ISDSWindowsClient.Message
                     // aborted.
                     databoxException = null;
                     databox.SynchronizingStepChanged += new DataBox.DataBoxAsyncHandler(databox_SynchronizingStepChanged);
-                    // count and newCount are passed by ref and keep accumulating across all boxes.
-                    // They are not reset per box.
-                    databox.SynchronizeMessages(null, false, ref count, ref newCount, out invalid, out error);
+                    // count and newCount (downloaded received and sent messages) keep accumulating
+                    // across all boxes. They are not reset per box.
+                    int peeked, received, sent, receivedUnread, receivedUpdated, sentUnread, sentUpdated; bool hasRight;
+                    databox.SynchronizeMessages(null, false, false, out peeked, out received, out sent, out receivedUnread, out receivedUpdated, out sentUnread, out sentUpdated, out invalid, out error, out hasRight, null);
+                    count += received; newCount += sent;
                     info.invalid |= invalid;
                     info.error |= error;
                 }

@@ -18,8 +18,10 @@ namespace Tests
         public IsdsServerFixture()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
+            // Read the way ISDSBox reads it: AppSettings is empty in a test domain once web-service proxies exist.
+            string address = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ISDSServiceAddress"].Value;
             Server = new IsdsServer.Server(IsdsServer.ServerState.Load(Path.Combine(folder, "data.xml")), Path.Combine(folder, "version.xml"));
-            Server.Start(ConfigurationManager.AppSettings["ISDSServiceAddress"].TrimEnd('/') + "/");
+            Server.Start(address.TrimEnd('/') + "/");
         }
 
         public void Dispose()

@@ -104,7 +104,7 @@ namespace ISDSWindowsClient {
                     List<DataBox> dataBoxesPassword = new List<DataBox>();
 
                     foreach (DataBox dataBox in userFound.DataBoxes.dataBoxesList) {
-                        if (dataBox.Connection == DataBox.ConnectionType.ISDS_CERT_PWD && !String.IsNullOrEmpty(dataBox.Password)) {
+                        if (dataBox.Connection == DataBox.ConnectionType.LoginPass && !String.IsNullOrEmpty(dataBox.Password)) {
                             dataBoxesPassword.Add(dataBox);
                         }
                     }

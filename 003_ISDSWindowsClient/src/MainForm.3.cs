@@ -5,6 +5,7 @@ using System.Resources;
 using ISDSWebServices;
 using ISDS;
 using ISDSLibrary;
+using ServerBoxServiceAPI = ISDSLibrary.ServerBoxServiceAPI;
 using ISDSLibrary.SharedForms.Configuration.DataBox;
 using ISDSWindowsClient.AddressBook;
 using ISDSWindowsClient.Message.New;
@@ -719,7 +720,7 @@ namespace ISDSWindowsClient
             else
             {
                 // The status checks run in this order, so a status matching several tests takes
-                // the colour of the first.
+                // the colour of the first (so MessageWasAccepted only catches 7, read).
                 if (smi.ID_ISDS == "CONCEPT")
                     textColor = listViewConceptTextColor;
                 else if (ISDSLibrary.DataBox.MessageIsSent(smi.MessageStatus))
@@ -728,7 +729,7 @@ namespace ISDSWindowsClient
                     textColor = listViewAcceptedTextColor;
                 else if (ISDSLibrary.DataBox.MessageIsDelivered(smi.MessageStatus))
                     textColor = listViewDeliveredTextColor;
-                else if (ISDSLibrary.DataBox.MessageIsRead(smi.MessageStatus))
+                else if (ISDSLibrary.DataBox.MessageWasAccepted(smi.MessageStatus))
                     textColor = listViewReadTextColor;
                 else
                     textColor = listViewNotDeliveredTextColor;

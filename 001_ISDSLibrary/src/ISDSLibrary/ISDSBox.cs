@@ -129,8 +129,10 @@ namespace ISDSLibrary
         {
             get
             {
-                string address = ConfigurationManager.AppSettings["ISDSServiceAddress"];
-                return String.IsNullOrEmpty(address) ? "https://" + ((DataBox)this).ConnURI : address.TrimEnd('/');
+                // The setting is read from the program's config file itself: once Mono's web services have started,
+                // ConfigurationManager.AppSettings answers from the web configuration outside the program's own domain.
+                KeyValueConfigurationElement address = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ISDSServiceAddress"];
+                return address == null || String.IsNullOrEmpty(address.Value) ? "https://" + ((DataBox)this).ConnURI : address.Value.TrimEnd('/');
             }
         }
 

@@ -8,7 +8,7 @@ namespace ISDSWindowsClient.Help
   public class CheckForNewVersionDialog : KryptonForm
   {
     private System.Exception ex;
-    private ISDSWindowsClient.Help.Version version;
+    private ISDSWindowsClient.Version version;
     private bool canceled = false;
     private bool isNewerVersion;
     private KryptonManager kryptonManager;

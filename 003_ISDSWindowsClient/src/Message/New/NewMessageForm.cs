@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using ISDS;
 using ISDSLibrary;
-using ISDS.Pruvodka;
-using ISDSLibrary.Dagi;
 
 namespace ISDSWindowsClient.Message.New
 {

@@ -397,6 +397,23 @@ namespace ISDSWindowsClient.Message.View
             }
         }
 
+        /// <summary>
+        /// Text of an e-mail that passes the message's attachments on: the envelope in brief.
+        /// </summary>
+        public static string PrepareEmailBody(ISDSDeliveredMessage message)
+        {
+            ISDSDM dm = message.MessageEnvelope.DM;
+            ISDSMessageEnvelopeInfo info = message.MessageEnvelope.EnvelopeInfo;
+            string nl = Environment.NewLine;
+            return "Datová zpráva ID " + dm.ID + nl
+                + "Odesílatel: " + dm.Sender + (string.IsNullOrEmpty(dm.SenderAddress) ? "" : ", " + dm.SenderAddress) + " (ID schránky: " + dm.IDSender + ")" + nl
+                + "Příjemce: " + dm.Recipient + (string.IsNullOrEmpty(dm.RecipientAddress) ? "" : ", " + dm.RecipientAddress) + " (ID schránky: " + dm.IDRecipient + ")" + nl
+                + "Věc: " + dm.Annotation + nl
+                + "Dodáno: " + (info.DeliveryTime.HasValue ? MessageDetail.DateToString(info.DeliveryTime.Value) : "-") + nl
+                + "Doručeno: " + (info.AcceptanceTime.HasValue ? MessageDetail.DateToString(info.AcceptanceTime.Value) : "-") + nl
+                + "Přílohy: " + string.Join(", ", (message.DeliveredFiles.Files ?? new tFilesArrayDmFileExtended[0]).Select(f => f.dmFileDescr)) + nl;
+        }
+
         #region printing and exporting!
         private Infragistics.Documents.Reports.Report.Projection.IProjectionPageCollection pages;
         private Infragistics.Documents.Reports.Report.Report report;

@@ -66,7 +66,7 @@ namespace ISDSWindowsClient
             MinimizeBox = false;
             ShowIcon = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Nový uživatelský účet";
         }
 

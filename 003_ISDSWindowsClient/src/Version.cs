@@ -76,7 +76,7 @@ namespace ISDSWindowsClient
         // POZOR !!!!! UPRAVIT PRI KAZDE ZMENE VERZE!!!!
         public const string thisVersionString = "1.2.0"; // verze teto aplikace
         public static Ver thisVersion = new Ver(thisVersionString); // verze teto aplikace
-        private static string address1 = "http://updates.example/update/version.xml"; // adresa kde je ulozeno info o posledni verzi
+        private static string address1 = String.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings["UpdateVersionAddress"]) ? "http://updates.example/update/version.xml" : System.Configuration.ConfigurationManager.AppSettings["UpdateVersionAddress"]; // adresa kde je ulozeno info o posledni verzi (nastaveni UpdateVersionAddress)
         private static string address2 = "";
 
 

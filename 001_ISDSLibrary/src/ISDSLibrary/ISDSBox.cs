@@ -129,8 +129,8 @@ namespace ISDSLibrary
         {
             get
             {
-                // The setting is read from the program's config file itself: once Mono's web services have started,
-                // ConfigurationManager.AppSettings answers from the web configuration outside the program's own domain.
+                // Read from the program's config file itself: in a second application domain (as under a test runner),
+                // Mono's web services, once started, leave ConfigurationManager.AppSettings empty.
                 KeyValueConfigurationElement address = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ISDSServiceAddress"];
                 return address == null || String.IsNullOrEmpty(address.Value) ? "https://" + ((DataBox)this).ConnURI : address.Value.TrimEnd('/');
             }

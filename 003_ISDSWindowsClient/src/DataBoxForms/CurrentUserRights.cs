@@ -173,13 +173,13 @@ namespace ISDSWindowsClient.DataBoxForms
                 // Each label is tied to one privilege flag through DataBox.HasRight. The number in
                 // a label's name does not set its row, because the rows are placed by the designer
                 // locations.
-                lb1.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.READ_INTO_OWN_HANDS));
-                lb2.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.READ_NON_PAYING));
-                lb4.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.MANAGE_PASSWORD));
-                lb8.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.SEND_MESSAGE));
-                lb16.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.ALL_LIST));
-                lb32.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.SEARCH));
-                lb128.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.DELETE_IN_VAULT));
+                lb1.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_READ_NON_PERSONAL));
+                lb2.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_READ_ALL));
+                lb4.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_CREATE_DM));
+                lb8.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_VIEW_INFO));
+                lb16.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_SEARCH_DB));
+                lb32.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_OWNER_ADM));
+                lb128.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_ERASE_VAULT));
             }
             else
             {

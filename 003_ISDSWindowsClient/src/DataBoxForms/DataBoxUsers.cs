@@ -116,13 +116,13 @@ namespace ISDSWindowsClient.DataBoxForms
             {
                 long r = (long)userRights;
 
-                lb1.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_READ_RECEIVED_MESSAGE));
-                lb2.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_READ_PERSONAL_MESSAGE));
-                lb4.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_SEND_MESSAGE));
-                lb8.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_READ_REQUIREMENT));
-                lb16.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_SERCH_DATABOX));
-                lb32.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_MANAGE_DATABOX));
-                lb128.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.CAN_DELETE_MESSAGE));
+                lb1.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_READ_NON_PERSONAL));
+                lb2.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_READ_ALL));
+                lb4.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_CREATE_DM));
+                lb8.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_VIEW_INFO));
+                lb16.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_SEARCH_DB));
+                lb32.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_OWNER_ADM));
+                lb128.Text = AnoNe(DataBox.HasRight(r, DataBox.Privilegies.PRIVIL_ERASE_VAULT));
             }
             else
             {

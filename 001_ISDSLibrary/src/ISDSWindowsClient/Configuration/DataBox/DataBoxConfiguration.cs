@@ -104,7 +104,7 @@ namespace ISDSWindowsClient.Configuration.DataBox
         private void InitializeComponent()
         {
             this.certConfiguration1 = new ISDSWindowsClient.Configuration.DataBox.CertConfiguration();
-            this.loginPassConfiguration1 = new ISDSWindowsClient.Configuration.DataBox.LoginPassConfiguration();
+            this.loginPassConfiguration1 = new ISDSWindowsClient.LoginPassConfiguration();
             this.SuspendLayout();
             // 
             // certConfiguration1

@@ -70,6 +70,7 @@ namespace ISDSWindowsClient.AddressBook
             // 
             // contactDetail1
             // 
+            this.contactDetail1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.contactDetail1.Location = new System.Drawing.Point(10, 42);
             this.contactDetail1.Name = "contactDetail1";
             this.contactDetail1.Size = new System.Drawing.Size(530, 284);

@@ -61,9 +61,9 @@ namespace ISDSWindowsClient.Message
             this.lbAcceptanceTime = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.lbAttachmentsCaption = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.lvAttachments = new System.Windows.Forms.ListView();
+            this.btOpenFile = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btAddFile = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btRemoveFile = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.btOpenFile = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btSaveFile = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btSaveAllFiles = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.chFileName = new System.Windows.Forms.ColumnHeader();
@@ -118,9 +118,9 @@ namespace ISDSWindowsClient.Message
             this.kryptonPanel1.Controls.Add(this.lbAcceptanceTime);
             this.kryptonPanel1.Controls.Add(this.lbAttachmentsCaption);
             this.kryptonPanel1.Controls.Add(this.lvAttachments);
+            this.kryptonPanel1.Controls.Add(this.btOpenFile);
             this.kryptonPanel1.Controls.Add(this.btAddFile);
             this.kryptonPanel1.Controls.Add(this.btRemoveFile);
-            this.kryptonPanel1.Controls.Add(this.btOpenFile);
             this.kryptonPanel1.Controls.Add(this.btSaveFile);
             this.kryptonPanel1.Controls.Add(this.btSaveAllFiles);
             this.kryptonPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -488,40 +488,40 @@ namespace ISDSWindowsClient.Message
             this.lvAttachments.View = System.Windows.Forms.View.Details;
             this.lvAttachments.DoubleClick += new System.EventHandler(this.lvAttachments_DoubleClick);
             // 
+            // btOpenFile
+            // 
+            this.btOpenFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btOpenFile.Location = new System.Drawing.Point(8, 500);
+            this.btOpenFile.Name = "btOpenFile";
+            this.btOpenFile.Size = new System.Drawing.Size(96, 25);
+            this.btOpenFile.TabIndex = 43;
+            this.btOpenFile.Values.Text = "Otevřít";
+            this.btOpenFile.Click += new System.EventHandler(this.btOpenFile_Click);
+            // 
             // btAddFile
             // 
             this.btAddFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btAddFile.Location = new System.Drawing.Point(8, 500);
+            this.btAddFile.Location = new System.Drawing.Point(110, 500);
             this.btAddFile.Name = "btAddFile";
             this.btAddFile.Size = new System.Drawing.Size(96, 25);
-            this.btAddFile.TabIndex = 43;
+            this.btAddFile.TabIndex = 44;
             this.btAddFile.Values.Text = "Připojit...";
             this.btAddFile.Click += new System.EventHandler(this.btAddFile_Click);
             // 
             // btRemoveFile
             // 
             this.btRemoveFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btRemoveFile.Location = new System.Drawing.Point(110, 500);
+            this.btRemoveFile.Location = new System.Drawing.Point(212, 500);
             this.btRemoveFile.Name = "btRemoveFile";
             this.btRemoveFile.Size = new System.Drawing.Size(96, 25);
-            this.btRemoveFile.TabIndex = 44;
+            this.btRemoveFile.TabIndex = 45;
             this.btRemoveFile.Values.Text = "Odebrat";
             this.btRemoveFile.Click += new System.EventHandler(this.btRemoveFile_Click);
-            // 
-            // btOpenFile
-            // 
-            this.btOpenFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btOpenFile.Location = new System.Drawing.Point(212, 500);
-            this.btOpenFile.Name = "btOpenFile";
-            this.btOpenFile.Size = new System.Drawing.Size(96, 25);
-            this.btOpenFile.TabIndex = 45;
-            this.btOpenFile.Values.Text = "Otevřít";
-            this.btOpenFile.Click += new System.EventHandler(this.btOpenFile_Click);
             // 
             // btSaveFile
             // 
             this.btSaveFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btSaveFile.Location = new System.Drawing.Point(314, 500);
+            this.btSaveFile.Location = new System.Drawing.Point(110, 500);
             this.btSaveFile.Name = "btSaveFile";
             this.btSaveFile.Size = new System.Drawing.Size(96, 25);
             this.btSaveFile.TabIndex = 46;
@@ -531,9 +531,9 @@ namespace ISDSWindowsClient.Message
             // btSaveAllFiles
             // 
             this.btSaveAllFiles.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btSaveAllFiles.Location = new System.Drawing.Point(416, 500);
+            this.btSaveAllFiles.Location = new System.Drawing.Point(212, 500);
             this.btSaveAllFiles.Name = "btSaveAllFiles";
-            this.btSaveAllFiles.Size = new System.Drawing.Size(88, 25);
+            this.btSaveAllFiles.Size = new System.Drawing.Size(96, 25);
             this.btSaveAllFiles.TabIndex = 47;
             this.btSaveAllFiles.Values.Text = "Uložit vše...";
             this.btSaveAllFiles.Click += new System.EventHandler(this.btSaveAllFiles_Click);
@@ -614,9 +614,9 @@ namespace ISDSWindowsClient.Message
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lbAcceptanceTime;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel lbAttachmentsCaption;
         private System.Windows.Forms.ListView lvAttachments;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btOpenFile;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btAddFile;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btRemoveFile;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btOpenFile;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btSaveFile;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btSaveAllFiles;
         private System.Windows.Forms.ColumnHeader chFileName;

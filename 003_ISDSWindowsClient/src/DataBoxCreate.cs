@@ -29,6 +29,9 @@ namespace ISDSWindowsClient
         public DataBoxCreate(DataBoxes dataBoxes, bool certificateLogin)
         {
             InitializeComponent();
+            // WizardStepTemplate holds its own title and text panels; the step content goes in front of them.
+            foreach (Control content in new Control[] { rbLoginPassConnect, rbCertificateConnect, kryptonLabel1, webServiceConfiguration1, dataBoxConfiguration1 })
+                content.BringToFront();
             this.dataBoxes = dataBoxes;
             rbCertificateConnect.Enabled = certificateLogin;
 

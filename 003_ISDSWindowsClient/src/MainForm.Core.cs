@@ -116,7 +116,7 @@ namespace ISDSWindowsClient
             tvLeftPanel.AfterLabelEdit += tvLeftPanel_AfterLabelEdit;
 
             License.Load();
-            if (!LogInUser())
+            if (!LogInUser(true))
                 Close();
         }
 
@@ -140,12 +140,13 @@ namespace ISDSWindowsClient
         }
 
         /// <summary>
-        /// Signs a user in: the user chosen for automatic login, otherwise through the login
-        /// window, shown again after a wrong login or password. False when the window is closed.
+        /// Signs a user in: at start (automatic) the user chosen for automatic login, otherwise
+        /// through the login window, shown again after a wrong login or password. False when the
+        /// window is closed.
         /// </summary>
-        private bool LogInUser()
+        private bool LogInUser(bool automatic)
         {
-            User user = config.AutoLogonLogin != null ? config.users.FindUser(config.AutoLogonLogin) : null;
+            User user = automatic && config.AutoLogonLogin != null ? config.users.FindUser(config.AutoLogonLogin) : null;
             while (user == null)
             {
                 using (LoginForm loginForm = new LoginForm(this))
@@ -214,13 +215,12 @@ namespace ISDSWindowsClient
         }
 
         /// <summary>
-        /// Logs the user out and shows the login window; closing it ends the program.
+        /// After a logout: the login window again; closing it ends the program.
         /// </summary>
-        private void LogOutAndLogIn()
+        private void LogInAgain()
         {
-            LogOut();
             Hide();
-            if (LogInUser())
+            if (LogInUser(false))
                 Show();
             else
                 Close();
@@ -261,17 +261,13 @@ namespace ISDSWindowsClient
             if (config.AutoLogonLogin == user.login)
                 config.AutoLogonLogin = null;
             SaveConfig();
-
-            Hide();
-            if (LogInUser())
-                Show();
-            else
-                Close();
+            LogInAgain();
         }
 
         private void odhlásitSeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LogOutAndLogIn();
+            LogOut();
+            LogInAgain();
         }
 
         private void ukončitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -728,7 +724,7 @@ namespace ISDSWindowsClient
                 return;
             int unread = ISDSDBDataSet.GetNumOfUnreadMessages(dataBox.DataBoxGuid);
             SetNodeCount(found[0], unread);
-            found[0].NodeFont = unread > 0 ? bold : normal;
+            found[0].NodeFont = unread > 0 ? bold : null;
             foreach (TreeNode folder in found[0].Nodes)
                 if (folder.Name.StartsWith(prefix + "-INBOX_"))
                     UpdateTreeViewInboxFolder(dataBox, folder);
@@ -799,7 +795,7 @@ namespace ISDSWindowsClient
                 else if (folder.Name.StartsWith("SERVERBOX-SERVINGROOM_"))
                     SetNodeCount(folder, isServingWorker ? servingRoom : 0);
             }
-            found[0].NodeFont = unread > 0 ? bold : normal;
+            found[0].NodeFont = unread > 0 ? bold : null;
         }
 
         /// <summary>

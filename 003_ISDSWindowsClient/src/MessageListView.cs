@@ -107,7 +107,8 @@ namespace ISDSWindowsClient
                 item.SubItems.Add(cmi.messageInfo.DM.Recipient);
                 item.SubItems.Add(envelope.DeliveryTime.HasValue ? envelope.DeliveryTime.Value.ToString("g") : "");
                 item.SubItems.Add(envelope.AcceptanceTime.HasValue ? envelope.AcceptanceTime.Value.ToString("g") : "");
-                item.SubItems.Add(cmi.messageInfo.DM.ID);
+                // Drafts carry the id "CONCEPT" until they are sent.
+                item.SubItems.Add(cmi.otherInfo.isConcept ? "" : cmi.messageInfo.DM.ID);
                 if (unread)
                     item.Font = boldFont;
                 Items.Add(item);

@@ -51,12 +51,38 @@ namespace SBTSPClient
     /// <summary>Reads a time-stamp token (CMS SignedData holding a TSTInfo).</summary>
     public class TElClientTSPInfo
     {
+        private TimeStampToken token;
+
+        /// <summary>The time the authority stamped (UTC).</summary>
+        public DateTime Time
+        {
+            get { return token.TimeStampInfo.GenTime; }
+        }
+
+        public byte[] SerialNumber
+        {
+            get { return token.TimeStampInfo.SerialNumber.ToByteArrayUnsigned(); }
+        }
+
+        /// <summary>The authority's certificate carried in the token, or null.</summary>
+        public SBX509.TElX509Certificate GetSignerCertificate()
+        {
+            foreach (Org.BouncyCastle.X509.X509Certificate certificate in token.GetCertificates("Collection").GetMatches(token.SignerID))
+            {
+                SBX509.TElX509Certificate result = new SBX509.TElX509Certificate();
+                byte[] binary = certificate.GetEncoded();
+                result.LoadFromStream(new System.IO.MemoryStream(binary), binary.Length);
+                return result;
+            }
+            return null;
+        }
+
         /// <summary>Returns 0 when the data is a time-stamp token, else an error code.</summary>
         public int ParseCMS(byte[] data)
         {
             try
             {
-                new TimeStampToken(new CmsSignedData(data));
+                token = new TimeStampToken(new CmsSignedData(data));
                 return 0;
             }
             catch (Exception)

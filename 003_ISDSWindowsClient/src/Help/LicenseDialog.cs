@@ -35,6 +35,7 @@ namespace ISDSWindowsClient.Help
 
             lbLicense = new KryptonLabel();
             lbLicense.AutoSize = false;
+            lbLicense.TextAlign = ContentAlignment.TopLeft;
             lbLicense.Location = new Point(12, 12);
             lbLicense.Size = new Size(376, 170);
 

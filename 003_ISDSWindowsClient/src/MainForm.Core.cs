@@ -199,7 +199,16 @@ namespace ISDSWindowsClient
             }
             lock (dataBoxesToSynchronize)
             {
+                // A box being synchronised stays at the head until the worker is done with it.
+                DataBox running = bwProcessDataBoxesToSynchronizeQueue.IsBusy && dataBoxesToSynchronize.Count > 0 ?
+                    dataBoxesToSynchronize.Peek() : null;
                 dataBoxesToSynchronize.Clear();
+                if (running != null)
+                {
+                    running.cancelSynchronizing = true;
+                    dataBoxesToSynchronize.Enqueue(running);
+                    bwProcessDataBoxesToSynchronizeQueue.CancelAsync();
+                }
             }
             if (addressBookForm != null)
             {
@@ -578,12 +587,7 @@ namespace ISDSWindowsClient
                 notifyIcon1.ShowBalloonTip(10000, AppName.Name, "Počet nových nepřečtených zpráv: " + count, ToolTipIcon.Info);
             }
             if (loggedUser.playSoundWhenUnreadMessageIsDownloaded)
-            {
-                using (SoundPlayer player = new SoundPlayer(Properties.Resources.button_3))
-                {
-                    player.Play();
-                }
-            }
+                new SoundPlayer(Properties.Resources.button_3).Play();
         }
 
         private void bwCheckForNewVersion_DoWork(object sender, DoWorkEventArgs e)

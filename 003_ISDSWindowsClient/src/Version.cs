@@ -76,7 +76,9 @@ namespace ISDSWindowsClient
         // POZOR !!!!! UPRAVIT PRI KAZDE ZMENE VERZE!!!!
         public const string thisVersionString = "1.2.0"; // verze teto aplikace
         public static Ver thisVersion = new Ver(thisVersionString); // verze teto aplikace
-        private static string address1 = String.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings["UpdateVersionAddress"]) ? "http://updates.example/update/version.xml" : System.Configuration.ConfigurationManager.AppSettings["UpdateVersionAddress"]; // adresa kde je ulozeno info o posledni verzi (nastaveni UpdateVersionAddress)
+        // Read from the config file itself, as ISDSBox reads ISDSServiceAddress: under a test runner Mono leaves AppSettings empty.
+        private static System.Configuration.KeyValueConfigurationElement updateVersionAddress = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["UpdateVersionAddress"];
+        private static string address1 = updateVersionAddress == null || String.IsNullOrEmpty(updateVersionAddress.Value) ? "http://updates.example/update/version.xml" : updateVersionAddress.Value; // adresa kde je ulozeno info o posledni verzi (nastaveni UpdateVersionAddress)
         private static string address2 = "";
 
 

@@ -64,7 +64,7 @@ namespace ISDSWindowsClient.MessageMassExport
 
         private void btCancel_Click(object sender, EventArgs e)
         {
-            // While the export runs the button stops it; the dialog closes once it has stopped.
+            // While the export runs the button stops it and the result so far is shown; then it closes the dialog.
             if (bwExport.IsBusy)
                 bwExport.CancelAsync();
             else
@@ -73,7 +73,7 @@ namespace ISDSWindowsClient.MessageMassExport
 
         private void MessageMassExportProgressDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing by the title bar also waits for the running export to stop.
+            // Closing by the title bar while the export runs only stops it, as the button does.
             if (bwExport.IsBusy)
             {
                 bwExport.CancelAsync();

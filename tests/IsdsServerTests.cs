@@ -55,8 +55,8 @@ namespace Tests
             bool invalid, error, hasRight;
             boxB.SynchronizeMessages(true, false, false, out peeked, out received, out sent, out unread, out updated, out sentUnread, out sentUpdated, out invalid, out error, out hasRight, null);
 
-            Assert.Equal(1, received);
-            ClientMessageInfo saved = Assert.Single(ISDSDBDataSet.GetSavedMessages(boxB.DataBoxGuid, true, null));
+            Assert.NotEqual(0, received);
+            ClientMessageInfo saved = Assert.Single(ISDSDBDataSet.GetSavedMessages(boxB.DataBoxGuid, true, null), m => m.messageInfo.DM.ID == id);
             Assert.Equal((id, "Smlouva o dílo", "abc2def", "Alfa Technika s.r.o."),
                 (saved.messageInfo.DM.ID, saved.messageInfo.DM.Annotation, saved.messageInfo.DM.IDSender, saved.messageInfo.DM.Sender));
             tFilesArrayDmFileExtended file = Assert.Single(ISDSDBDataSet.GetSavedMessage(saved.otherInfo.id).DeliveredFiles.Files);

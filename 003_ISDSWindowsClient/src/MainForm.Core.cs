@@ -457,7 +457,7 @@ namespace ISDSWindowsClient
         {
             if (InvokeRequired)
                 BeginInvoke(new Action(SaveConfigAsync));
-            else if (config != null)
+            else
                 SaveConfig();
         }
         #endregion

@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 port="${ISDS_PORT:-8090}"
-[ -f 003_ISDSWindowsClient/bin/Debug/net48/ISDSWindowsClient.exe ] || dotnet build ISDS.sln
+dotnet build ISDS.sln -nologo -v q   # also makes the install folder's data.dat again when a first start moved it
 bin=003_ISDSWindowsClient/bin/Debug/net48
 cfg="$bin/ISDSWindowsClient.exe.config"
 sed -i -e "s|key=\"ISDSServiceAddress\" value=\"[^\"]*\"|key=\"ISDSServiceAddress\" value=\"http://127.0.0.1:$port\"|" \

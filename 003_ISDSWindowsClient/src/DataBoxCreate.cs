@@ -107,7 +107,10 @@ namespace ISDSWindowsClient
 
         private void universalConfiguration_TestButtonClicked(object sender, EventArgs e)
         {
-            NewDataBox().TestConnectionDialog();
+            DataBox testDataBox = NewDataBox();
+            // Without a typed password the test asks for it, as in DataBoxSet.
+            testDataBox.PasswordRequiringEvent += DataBoxSet.testDataBox_PasswordRequiring;
+            testDataBox.TestConnectionDialog();
         }
 
         private void btFinish_Click(object sender, EventArgs e)

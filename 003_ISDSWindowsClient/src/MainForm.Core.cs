@@ -417,6 +417,7 @@ namespace ISDSWindowsClient
             dataBox.MessageSetEvent += dataBox_MessageSetEvent;
             dataBox.LoadDataBoxIDEvent += SaveConfigAsync;
             dataBox.LoadPasswordExpirationEvent += dataBox_LoadPasswordExpirationEvent;
+            dataBox.PasswordRequiringEvent += dataBox_PasswordRequiringEvent;
         }
 
         private void UnbindDataBoxEvents(DataBox dataBox)
@@ -425,6 +426,7 @@ namespace ISDSWindowsClient
             dataBox.MessageSetEvent -= dataBox_MessageSetEvent;
             dataBox.LoadDataBoxIDEvent -= SaveConfigAsync;
             dataBox.LoadPasswordExpirationEvent -= dataBox_LoadPasswordExpirationEvent;
+            dataBox.PasswordRequiringEvent -= dataBox_PasswordRequiringEvent;
         }
 
         /// <summary>
@@ -442,6 +444,33 @@ namespace ISDSWindowsClient
         private void dataBox_MessageSetEvent(object source, DataBox.EventArgsMessageSet e)
         {
             UpdateTreeViewDataBoxAsync((DataBox)source);
+        }
+
+        /// <summary>
+        /// A box whose password is not kept asks for it when it connects, from whichever thread connects; the user may
+        /// have it kept from now on.
+        /// </summary>
+        private void dataBox_PasswordRequiringEvent(ISDSBox sender, ISDSBox.PasswordRequiringEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new ISDSBox.PasswordRequiringEventHandler(dataBox_PasswordRequiringEvent), sender, e);
+                return;
+            }
+            using (RequiringPasswordForm form = new RequiringPasswordForm(sender.DataBoxName, true))
+            {
+                if (form.ShowDialog() != DialogResult.OK)
+                {
+                    e.Canceled = true;
+                    return;
+                }
+                sender.Password = form.Password;
+                if (form.SavePassword)
+                {
+                    sender.EnteredPass = true;
+                    SaveConfig();
+                }
+            }
         }
 
         private void dataBox_LoadPasswordExpirationEvent(object sender, EventArgs e)

@@ -95,6 +95,12 @@ namespace ISDSLibrary
             set { enteredPass = value; }
         }
 
+        /// <summary>The configuration keeps the password only when it was entered to be kept (XmlSerializer asks this).</summary>
+        public bool ShouldSerializePassword()
+        {
+            return enteredPass;
+        }
+
         public string CertFileName
         {
             get { return certFileName; }

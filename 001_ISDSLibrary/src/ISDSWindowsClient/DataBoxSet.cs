@@ -280,7 +280,7 @@ namespace ISDSWindowsClient
         /// Called when the test box needs a password, for example when none was typed. Cancelling
         /// the prompt sets Canceled, which ends the request.
         /// </summary>
-        private static void testDataBox_PasswordRequiring(ISDSBox sender, ISDSBox.PasswordRequiringEventArgs e)
+        internal static void testDataBox_PasswordRequiring(ISDSBox sender, ISDSBox.PasswordRequiringEventArgs e)
         {
             RequiringPasswordForm requiringPassForm = new RequiringPasswordForm(sender.DataBoxName, false);
 

@@ -7,7 +7,8 @@ namespace ISDSWindowsClient.Configuration.DataBox
 {
     /// <summary>
     /// Prvek pro zadání názvu datové schránky, přihlašovacího jména a hesla.
-    /// Valid říká, zda lze připojení otestovat (jméno i heslo vyplněno); ValidateForm kontroluje i název.
+    /// Valid říká, zda lze připojení otestovat (jméno a heslo, nebo jen jméno, když se heslo neukládá a aplikace si o něj
+    /// řekne); ValidateForm kontroluje i název.
     /// </summary>
     public class LoginPassConnect : UserControl
     {
@@ -67,7 +68,7 @@ namespace ISDSWindowsClient.Configuration.DataBox
 
         private void LoginOrPassword_TextChanged(object sender, EventArgs e)
         {
-            bool newValid = tbLoginName.Text.Length > 0 && tbPassword.Text.Length > 0;
+            bool newValid = tbLoginName.Text.Length > 0 && (tbPassword.Text.Length > 0 || cbDontSavePassword.Checked);
             // Raised only when the value flips, as in CertConnect.
             if (valid != newValid)
             {
@@ -204,6 +205,7 @@ namespace ISDSWindowsClient.Configuration.DataBox
             this.cbDontSavePassword.Size = new System.Drawing.Size(320, 20);
             this.cbDontSavePassword.TabIndex = 7;
             this.cbDontSavePassword.Values.Text = "neukládat heslo (zeptat se na něj při připojení)";
+            this.cbDontSavePassword.CheckedChanged += new System.EventHandler(this.LoginOrPassword_TextChanged);
             // 
             // LoginPassConnect
             // 

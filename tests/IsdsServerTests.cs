@@ -18,7 +18,7 @@ namespace Tests
         private readonly string userFolder = Path.Combine(Path.GetTempPath(), "IsdsServerTests-" + Guid.NewGuid().ToString("N"));
 
         /// <summary>An empty local database made from schema.sql, opened as the program opens it.</summary>
-        private void OpenDatabase()
+        internal static void OpenDatabase(string userFolder)
         {
             Directory.CreateDirectory(userFolder);
             ISDSDBDataSet.datadatFile = Path.Combine(userFolder, "data.dat");
@@ -43,7 +43,7 @@ namespace Tests
         [Fact]
         public void MessageWithAttachmentSentByBoxAIsReceivedByBoxB()
         {
-            OpenDatabase();
+            OpenDatabase(userFolder);
             byte[] content = Encoding.UTF8.GetBytes("Smlouva o dílo č. 17/2024");
             ISDSDeliveredMessage message = new ISDSDeliveredMessage();
             message.MessageEnvelope.DM = new ISDSDM { IDRecipient = "xyz7uvw", Annotation = "Smlouva o dílo" };

@@ -1290,6 +1290,7 @@ namespace ISDSWindowsClient
             this.kryptonLinkLabel2.Values.ExtraText = "";
             this.kryptonLinkLabel2.Values.Image = global::ISDSWindowsClient.Properties.Resources.ei0071_32;
             this.kryptonLinkLabel2.Values.Text = "Vytvořit novou zprávu";
+            this.kryptonLinkLabel2.LinkClicked += new System.EventHandler(this.lbtNewMessage_LinkClicked);
             // 
             // khServerBox
             // 

@@ -40,6 +40,7 @@ namespace ISDSWindowsClient.AddressBook
             this.kryptonPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.kryptonPanel.Location = new System.Drawing.Point(0, 0);
             this.kryptonPanel.Name = "kryptonPanel";
+            this.kryptonPanel.Padding = new System.Windows.Forms.Padding(10, 42, 10, 44);
             this.kryptonPanel.Size = new System.Drawing.Size(550, 370);
             this.kryptonPanel.TabIndex = 0;
             // 
@@ -70,10 +71,10 @@ namespace ISDSWindowsClient.AddressBook
             // 
             // contactDetail1
             // 
-            this.contactDetail1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.contactDetail1.Location = new System.Drawing.Point(10, 42);
+            // Filling the panel between its paddings (the find row above, the buttons below): anchored, Mono left the
+            // detail at its design size while its own fields grew with the font.
+            this.contactDetail1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.contactDetail1.Name = "contactDetail1";
-            this.contactDetail1.Size = new System.Drawing.Size(530, 284);
             this.contactDetail1.TabIndex = 3;
             // 
             // btSave

@@ -318,6 +318,7 @@ namespace ISDSWindowsClient
                         // HOURGLASS ON
                         using (CursorKeeper hourglass = new CursorKeeper(Cursors.WaitCursor))
                         {
+                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.SENT);
                         }
                         // HOURGLASS OFF
                         SwitchRightPanel(panelServerBoxMessages);
@@ -330,6 +331,7 @@ namespace ISDSWindowsClient
                         // HOURGLASS ON
                         using (CursorKeeper hourglass = new CursorKeeper(Cursors.WaitCursor))
                         {
+                            FillServerMessages(serverBox, lastFilledServerMessages = MessageServerFilter.SCRAPPED);
                         }
                         // HOURGLASS OFF
                         SwitchRightPanel(panelServerBoxMessages);
@@ -441,10 +443,12 @@ namespace ISDSWindowsClient
         public void Refresh(ServerBox serverBox)
         {
             UpdateTreeViewServerBox(serverBox);
-            // The refill uses lastFilledServerMessages, which may come from another folder when
-            // SENT or SCRAPPED was selected.
+            // The refill uses lastFilledServerMessages, the filter of the folder shown.
             if (selectedServerBox == serverBox && selectedNodeName.StartsWith("SERVERBOX-"))
+            {
                 FillServerMessages(serverBox, lastFilledServerMessages);
+                SetToolStripStatusLabelInfosServerBox();
+            }
         }
 
         private void SynchronizeMessagesDialog(DataBox databox)

@@ -111,6 +111,12 @@ namespace ISDSWindowsClient
                 ServicePointManager.ServerCertificateValidationCallback = AcceptServerCertificate;
             if (config.MaximalizeMainWindowOnStartup)
                 WindowState = FormWindowState.Maximized;
+            // The server list shows its Designer columns, not those MessageListView makes for local messages.
+            lvServerBoxMessages.Columns.Clear();
+            lvServerBoxMessages.Columns.AddRange(new ColumnHeader[] { columnHeader1, columnHeader2, columnHeader3, columnHeader4,
+                columnHeader5, columnHeader6, columnHeader7, columnHeader8 });
+            // The Designer hides the server boxes' management; server boxes are no licence feature and the tree offers them.
+            správaServerovýchSchránekToolStripMenuItem.Visible = true;
             idleStatusText = toolStripStatusLabel1.Text;
             tvLeftPanel.ImageList = ilForLeftPanelTreeView;
             tvLeftPanel.AfterLabelEdit += tvLeftPanel_AfterLabelEdit;
@@ -640,6 +646,8 @@ namespace ISDSWindowsClient
                 UpdateTreeViewDataBox(dataBox);
             foreach (SharedDataBox sharedDataBox in sharedDataBoxes)
                 UpdateTreeViewSharedDataBox(sharedDataBox);
+            foreach (ServerBox serverBox in loggedUser.ServerBoxes.serverBoxesList)
+                UpdateTreeViewServerBox(serverBox);
 
             TreeNode[] found = tvLeftPanel.Nodes.Find(reselect, true);
             tvLeftPanel.SelectedNode = found.Length > 0 ? found[0] : tnRoot;
@@ -699,6 +707,8 @@ namespace ISDSWindowsClient
             string guid = serverBox.ServerBoxGuid.ToString();
             TreeNode node = NewNode("SERVERBOX_" + guid, serverBox.Name, imageServerBox);
             node.Nodes.Add(NewNode("SERVERBOX-INBOX_" + guid, "Přijaté", imageInbox));
+            node.Nodes.Add(NewNode("SERVERBOX-SENT_" + guid, "Odeslané", imageSent));
+            node.Nodes.Add(NewNode("SERVERBOX-SCRAPPED_" + guid, "Koš", imageScrapped));
             node.Nodes.Add(NewNode("SERVERBOX-TOACCEPT_" + guid, "K převzetí", imageToAccept));
             node.Nodes.Add(NewNode("SERVERBOX-SERVINGROOM_" + guid, "Podatelna", imageServingRoom));
             node.Expand();
@@ -768,8 +778,8 @@ namespace ISDSWindowsClient
         }
 
         /// <summary>
-        /// Writes the server's counts into the server box's folders: unread received, messages to
-        /// accept and messages in the serving room (the last two for acceptors and serving
+        /// Writes the server's counts into the server box's folders: unread received, unread in the
+        /// trash, messages to accept and messages in the serving room (the last two for acceptors and serving
         /// workers only).
         /// </summary>
         private void UpdateTreeViewServerBox(ServerBox serverBox)
@@ -794,6 +804,8 @@ namespace ISDSWindowsClient
             {
                 if (folder.Name.StartsWith("SERVERBOX-INBOX_"))
                     SetNodeCount(folder, unread);
+                else if (folder.Name.StartsWith("SERVERBOX-SCRAPPED_"))
+                    SetNodeCount(folder, unreadScrapped);
                 else if (folder.Name.StartsWith("SERVERBOX-TOACCEPT_"))
                     SetNodeCount(folder, isAcceptor ? toAccept : 0);
                 else if (folder.Name.StartsWith("SERVERBOX-SERVINGROOM_"))
@@ -878,6 +890,7 @@ namespace ISDSWindowsClient
                         messages = serverBox.GetServerBoxMessagesInServingRoom();
                         break;
                     default:
+                        // The service lists no sent or scrapped messages: those folders stay empty.
                         return;
                 }
             }

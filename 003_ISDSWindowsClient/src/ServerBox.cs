@@ -76,8 +76,8 @@ namespace ISDSWindowsClient
             get { return _address; }
             // Surrounding spaces and trailing slashes are removed so Connect's concatenation gives
             // one slash before ServiceForISDSWindowsClient. A null value throws
-            // NullReferenceException.
-            set { _address = value.Trim().TrimEnd('/'); }
+            // NullReferenceException. A new address needs a new proxy.
+            set { _address = value.Trim().TrimEnd('/'); connected = false; }
         }
 
         public string Id
@@ -181,8 +181,8 @@ namespace ISDSWindowsClient
         }        
 
         /// <summary>
-        /// Every service call goes through here, so the proxy is built on first use. connected is
-        /// only ever set to true, so later Address changes do not reach an existing proxy.
+        /// Every service call goes through here, so the proxy is built on first use and again after
+        /// the Address changed.
         /// </summary>
         private void VerifyConnect()
         {

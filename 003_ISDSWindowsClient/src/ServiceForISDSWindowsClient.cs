@@ -161,7 +161,7 @@ namespace ISDSLibrary.ServerBoxServiceAPI
         public int ID { get; set; }
         public string ID_ISDS { get; set; }
         public bool IsReceivedNotSent { get; set; }
-        /// <summary>Guid of the user the message is assigned to (empty while it waits in the serving room).</summary>
+        /// <summary>Guid of the user the message is assigned to (the empty Guid while it waits in the serving room).</summary>
         public string IdUser { get; set; }
         public bool Accepted { get; set; }
         public int MessageStatus { get; set; }

@@ -273,7 +273,8 @@ namespace IsdsServer
                 ID = ID,
                 ID_ISDS = idIsds,
                 IsReceivedNotSent = receivedNotSent,
-                IdUser = idUser,
+                // The service's user id is a Guid: no user assigned gives the empty Guid.
+                IdUser = string.IsNullOrEmpty(idUser) ? Guid.Empty.ToString() : idUser,
                 Accepted = accepted,
                 MessageStatus = status,
                 Annotation = annotation,

@@ -76,7 +76,12 @@ namespace ISDSWindowsClient
                 curDataBox = dataBoxesToSynchronize.Peek();
                 if (curDataBox != null) curDataBox.cancelSynchronizing = true;
             }
-            new ISDSWindowsClient.Backup.CreateBackup(loggedUser.DataBoxes.dataBoxesList).ShowDialog();
+            // The backup holds the messages of all users' boxes, as the dialog says: a restore replaces the
+            // attachment and signed-message folders whole.
+            List<ISDSLibrary.DataBox> dataBoxes = new List<ISDSLibrary.DataBox>();
+            foreach (User user in config.users.usersList)
+                dataBoxes.AddRange(user.DataBoxes.dataBoxesList);
+            new ISDSWindowsClient.Backup.CreateBackup(dataBoxes).ShowDialog();
             // The cancel flag is reset only if it is still set, so a mailbox that already consumed
             // the request is left alone.
             if (curDataBox != null && curDataBox.cancelSynchronizing) curDataBox.cancelSynchronizing = false;

@@ -107,6 +107,7 @@ namespace ISDSWindowsClient
                 return;
             }
 
+            ISDSWindowsClient.Settings.SettingsForm.ApplyProxy(config.ProxyConn);
             if (!config.TrustedCertificateRequiredToConnect)
                 ServicePointManager.ServerCertificateValidationCallback = AcceptServerCertificate;
             if (config.MaximalizeMainWindowOnStartup)

@@ -40,17 +40,8 @@ namespace Tests
         /// </summary>
         public DataBoxJobTests()
         {
-            Directory.CreateDirectory(folder);
+            IsdsServerTests.MakeDatabase(folder);
             Config.configFileName = Path.Combine(folder, "config.con");
-            ISDSDBDataSet.datadatFile = Path.Combine(folder, "data.dat");
-            ISDSDBDataSet.AttachmentDirectory = Path.Combine(folder, "DMAttachments");
-            ISDSDBDataSet.SignedMessageDirectory = Path.Combine(folder, "signedMessages");
-            ISDSDBDataSet.dbconnectionstring = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + ISDSDBDataSet.datadatFile + ";";
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + ISDSDBDataSet.datadatFile))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), connection).ExecuteNonQuery();
-            }
             Config config = new Config { AutoLogonLogin = "tester", CheckNewVersionOnStartup = false };
             config.users.AddUser(new User { login = "tester", name = "Tomáš Tester", password = "Heslo123" });
             config.Save();

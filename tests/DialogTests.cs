@@ -30,17 +30,7 @@ namespace Tests
         [Fact]
         public void MassExportWritesOneZfoPerSignedMessage()
         {
-            Directory.CreateDirectory(folder);
-            ISDSDBDataSet.datadatFile = Path.Combine(folder, "data.dat");
-            ISDSDBDataSet.AttachmentDirectory = Path.Combine(folder, "DMAttachments");
-            ISDSDBDataSet.SignedMessageDirectory = Path.Combine(folder, "signedMessages");
-            ISDSDBDataSet.dbconnectionstring = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + ISDSDBDataSet.datadatFile + ";";
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + ISDSDBDataSet.datadatFile))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), connection).ExecuteNonQuery();
-            }
-            ISDSDBDataSet.OpenConnection();
+            IsdsServerTests.OpenDatabase(folder);
 
             // Box A sends two messages to box B, which receives them (signed) into the local database.
             for (int i = 1; i <= 2; i++)

@@ -20,6 +20,13 @@ namespace Tests
         /// <summary>An empty local database made from schema.sql, opened as the program opens it.</summary>
         internal static void OpenDatabase(string userFolder)
         {
+            MakeDatabase(userFolder);
+            ISDSDBDataSet.OpenConnection();
+        }
+
+        /// <summary>The user's folder with an empty data.dat made from schema.sql, where the program looks for it.</summary>
+        internal static void MakeDatabase(string userFolder)
+        {
             Directory.CreateDirectory(userFolder);
             ISDSDBDataSet.datadatFile = Path.Combine(userFolder, "data.dat");
             ISDSDBDataSet.AttachmentDirectory = Path.Combine(userFolder, "DMAttachments");
@@ -30,7 +37,6 @@ namespace Tests
                 connection.Open();
                 new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), connection).ExecuteNonQuery();
             }
-            ISDSDBDataSet.OpenConnection();
         }
 
         public void Dispose()

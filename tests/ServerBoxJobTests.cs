@@ -32,18 +32,8 @@ namespace Tests
         public ServerBoxJobTests(IsdsServerFixture fixture)
         {
             this.fixture = fixture;
-            Directory.CreateDirectory(folder);
+            IsdsServerTests.MakeDatabase(folder);
             Config.configFileName = Path.Combine(folder, "config.con");
-            ISDSDBDataSet.datadatFile = Path.Combine(folder, "data.dat");
-            ISDSDBDataSet.AttachmentDirectory = Path.Combine(folder, "DMAttachments");
-            ISDSDBDataSet.SignedMessageDirectory = Path.Combine(folder, "signedMessages");
-            ISDSDBDataSet.dbconnectionstring = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + ISDSDBDataSet.datadatFile + ";";
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + ISDSDBDataSet.datadatFile))
-            using (SqliteCommand command = new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), connection))
-            {
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
         }
 
         public void Dispose()

@@ -35,18 +35,9 @@ namespace Tests
 
         public ToolsJobTests()
         {
-            Directory.CreateDirectory(folder);
+            IsdsServerTests.MakeDatabase(folder);
             Config.configFileName = Path.Combine(folder, "config.con");
             CreateBackup.dataDirectory = RestoreBackup.dataDirectory = folder;
-            ISDSDBDataSet.datadatFile = Path.Combine(folder, "data.dat");
-            ISDSDBDataSet.AttachmentDirectory = Path.Combine(folder, "DMAttachments");
-            ISDSDBDataSet.SignedMessageDirectory = Path.Combine(folder, "signedMessages");
-            ISDSDBDataSet.dbconnectionstring = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + ISDSDBDataSet.datadatFile + ";";
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + ISDSDBDataSet.datadatFile))
-            {
-                connection.Open();
-                new SqliteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), connection).ExecuteNonQuery();
-            }
             Config config = new Config { AutoLogonLogin = "tester", CheckNewVersionOnStartup = false };
             config.users.AddUser(new User { login = "tester", password = "Heslo123" });
             config.Save();
@@ -132,7 +123,7 @@ namespace Tests
         public void SettingsAreSavedAndInForceAfterARestart()
         {
             StartProgram();
-            using (new ToolsModals().On<SettingsForm>(settings =>
+            using (new Modals().On<SettingsForm>(settings =>
             {
                 Find<CheckBox>(settings, "cbMaximalizeMainWindowOnStartup").Checked = true;
                 Find<CheckBox>(settings, "cbCheckNewVersionOnStartup").Checked = true;
@@ -186,7 +177,7 @@ namespace Tests
             try
             {
                 // Zálohování > Vytvořit zálohu: the file and the password (the file is chosen in a save dialog).
-                using (ToolsModals modals = new ToolsModals().On<CreateBackup>(wizard =>
+                using (Modals modals = new Modals().On<CreateBackup>(wizard =>
                 {
                     Click(wizard, "btNext");
                     Find<TextBox>(wizard, "tbBackupFile").Text = backup;
@@ -206,7 +197,7 @@ namespace Tests
 
                 // Obnovit ze zálohy (the file chosen in an open dialog enables the password of a protected backup); a
                 // wrong password is refused and the wizard asks again. The restart that follows is StartProgram.
-                using (ToolsModals modals = new ToolsModals().On<RestoreBackup>(wizard =>
+                using (Modals modals = new Modals().On<RestoreBackup>(wizard =>
                 {
                     Click(wizard, "btNext");
                     Find<TextBox>(wizard, "tbBackupFile").Text = backup;
@@ -251,7 +242,7 @@ namespace Tests
 
             // Nástroje > Hromadný export zpráv: all received messages ticked, a folder, Exportovat; the progress
             // dialog is closed when it is done.
-            using (new ToolsModals()
+            using (new Modals()
                 .On<MessageMassExportForm>(form =>
                 {
                     Find<CheckBox>(form, "chbSelectAllAccepted").Checked = true;
@@ -289,7 +280,7 @@ namespace Tests
             };
             try
             {
-                using (ToolsModals modals = new ToolsModals().On(readTitle))
+                using (Modals modals = new Modals().On(readTitle))
                 {
                     // At start the stand-in's 1.2.1 is offered; Yes shows the details.
                     StartProgram();
@@ -375,54 +366,6 @@ namespace Tests
                 Assert.Contains(ISDSWindowsClient.Version.thisVersionString, text);
                 Assert.Contains("Zkouška", text);
             }
-        }
-    }
-
-    /// <summary>
-    /// Answers the modal windows the program opens: a message box is read into Texts and answered OK or Yes; another
-    /// window gets the action given for its type, once, run in the window's own message loop.
-    /// </summary>
-    internal sealed class ToolsModals : IDisposable
-    {
-        private readonly Timer timer = new Timer { Interval = 100 };
-        private readonly Dictionary<Type, Action<Form>> actions = new Dictionary<Type, Action<Form>>();
-        private readonly HashSet<Form> handled = new HashSet<Form>();
-        public readonly List<string> Texts = new List<string>();
-
-        public ToolsModals()
-        {
-            timer.Tick += Answer;
-            timer.Start();
-        }
-
-        public ToolsModals On<T>(Action<T> action) where T : Form
-        {
-            actions[typeof(T)] = form => action((T)form);
-            return this;
-        }
-
-        private void Answer(object sender, EventArgs e)
-        {
-            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible);
-            if (top == null || !handled.Add(top))
-                return;
-            if (top.GetType().Name == "MessageBoxForm")
-            {
-                Texts.Add(ToolsJobTests.Field<string>(top, "msgbox_text"));
-                top.DialogResult = ToolsJobTests.Field<MessageBoxButtons>(top, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-            }
-            else if (actions.ContainsKey(top.GetType()))
-                top.BeginInvoke(actions[top.GetType()], top);
-            else
-            {
-                Texts.Add(top.GetType().Name);
-                top.DialogResult = DialogResult.Cancel;
-            }
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Tests
         }
 
         /// <summary>The file's text as pdftotext (poppler-utils) reads it.</summary>
-        private static string PdfText(string pdf)
+        internal static string PdfText(string pdf)
         {
             ProcessStartInfo start = new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + pdf + "\" -")
             {

@@ -727,7 +727,8 @@ namespace ISDSWindowsClient
             HourglassDialogParams hourglassDialogParams = (HourglassDialogParams)e.Argument;
             DataBox currentDataBox = (selectedSharedDataBox != null)
                     ? selectedSharedDataBox.DataBox : selectedDataBox;
-            hourglassDialogParams.success = currentDataBox.SynchronizedMarkMessageAsDownloaded(hourglassDialogParams.cmi);
+            hourglassDialogParams.success = currentDataBox.SynchronizedMarkMessageAsDownloaded(hourglassDialogParams.cmi,
+                out hourglassDialogParams.exception);
             e.Result = hourglassDialogParams;
         }
 

@@ -573,6 +573,9 @@ namespace ISDSWindowsClient
                         Logs.AddErrorLog(ex);
                     }
                     dataBox.cancelSynchronizing = false;
+                    // The expiry date the synchronisation loaded, and the warning when it is near.
+                    if (!bwProcessDataBoxesToSynchronizeQueue.CancellationPending)
+                        SetPasswordExpirationDateAsync(dataBox);
                 }
                 lock (dataBoxesToSynchronize)
                 {

@@ -1277,6 +1277,29 @@ namespace ISDSLibrary
             return ret;
         }
 
+        /// <summary>
+        /// A message opened by the user: read here at once, and marked as downloaded in ISDS when that can be
+        /// reached (otherwise the next synchronisation marks it). A failure comes back in exception, not thrown.
+        /// </summary>
+        public bool SynchronizedMarkMessageAsDownloaded(ClientMessageInfo cmi, out DataBoxException exception)
+        {
+            exception = null;
+            ISDSDBDataSet.SetMessageIsRead(cmi.otherInfo.id);
+            try
+            {
+                return SynchronizedMarkMessageAsDownloaded(cmi.messageInfo.DM.ID, cmi.otherInfo.id);
+            }
+            catch (StatusCodeException mex)
+            {
+                exception = new DataBoxException(mex, this, mex.StatusCode);
+            }
+            catch (Exception ex)
+            {
+                exception = new DataBoxException(ex, this);
+            }
+            return false;
+        }
+
         private bool SynchronizedMarkMessageAsDownloaded(string id_isds, int id)
         {
             // The server is marked and the local record updated only when the local status allows

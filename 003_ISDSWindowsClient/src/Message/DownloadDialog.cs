@@ -263,7 +263,8 @@ namespace ISDSWindowsClient.Message
                 if (cancel) break;
 
                 databox = dataBoxes[i];
-                this.lbDataBoxName.Text = databox.DataBoxName;
+                // The label belongs to the UI thread (this runs on the worker's).
+                this.Invoke(new SetFirstRowLabelCallback(delegate(string text) { this.lbDataBoxName.Text = text; }), databox.DataBoxName);
 
                 try
                 {

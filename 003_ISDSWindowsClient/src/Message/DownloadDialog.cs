@@ -223,7 +223,8 @@ namespace ISDSWindowsClient.Message
             if (this.lbFirstRow.InvokeRequired)
             {
                 SetFirstRowLabelCallback d = new SetFirstRowLabelCallback(SetFirstRowLabelAsync);
-                this.Invoke(d, new object[] { text });
+                // Through the label itself: the worker starts in Load, before the form knows its own thread.
+                this.lbFirstRow.Invoke(d, new object[] { text });
             }
             else
             {
@@ -237,7 +238,7 @@ namespace ISDSWindowsClient.Message
             if (this.progressBar1.InvokeRequired)
             {
                 SetProgressBarCallback d = new SetProgressBarCallback(SetProgressBarAsync);
-                this.Invoke(d, new object[] { current, maximum });
+                this.progressBar1.Invoke(d, new object[] { current, maximum });
             }
             else
             {
@@ -264,7 +265,7 @@ namespace ISDSWindowsClient.Message
 
                 databox = dataBoxes[i];
                 // The label belongs to the UI thread (this runs on the worker's).
-                this.Invoke(new SetFirstRowLabelCallback(delegate(string text) { this.lbDataBoxName.Text = text; }), databox.DataBoxName);
+                this.lbDataBoxName.Invoke(new SetFirstRowLabelCallback(delegate(string text) { this.lbDataBoxName.Text = text; }), databox.DataBoxName);
 
                 try
                 {

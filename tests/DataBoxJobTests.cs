@@ -72,7 +72,7 @@ namespace Tests
 
         private T Member<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(program);
+            return ToolsJobTests.Field<T>(program, name);
         }
 
         private TreeView Tree
@@ -372,11 +372,6 @@ namespace Tests
             return this;
         }
 
-        private static object Field(Form form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private void Answer(object sender, EventArgs e)
         {
             Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible);
@@ -384,8 +379,8 @@ namespace Tests
                 return;
             if (top.GetType().Name == "MessageBoxForm")
             {
-                Texts.Add((string)Field(top, "msgbox_text"));
-                top.DialogResult = (MessageBoxButtons)Field(top, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                Texts.Add(ToolsJobTests.Field<string>(top, "msgbox_text"));
+                top.DialogResult = ToolsJobTests.Field<MessageBoxButtons>(top, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
             }
             else
                 top.BeginInvoke(new Action(() => Run(top)));

@@ -16,6 +16,7 @@ using ISDSWindowsClient.Message.New;
 using ISDSWindowsClient.Message.View;
 using Mono.Data.Sqlite;
 using Xunit;
+using static Tests.ToolsJobTests;
 
 namespace Tests
 {
@@ -171,11 +172,6 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>Answers the file dialog (Mono's) with this path; the name it proposed is kept in proposed.</summary>

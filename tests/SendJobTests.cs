@@ -90,7 +90,7 @@ namespace Tests
                 Action<Form> drive;
                 if (form.GetType().Name == "MessageBoxForm")
                 {
-                    messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    messages.Add(ToolsJobTests.Field<string>(form, "msgbox_text"));
                     form.DialogResult = DialogResult.Yes;
                 }
                 else if (dialogs.TryGetValue(form.GetType(), out drive))

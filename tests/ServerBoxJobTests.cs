@@ -11,6 +11,7 @@ using ISDSWindowsClient.Message.View;
 using IsdsServer;
 using Mono.Data.Sqlite;
 using Xunit;
+using static Tests.ToolsJobTests;
 
 namespace Tests
 {
@@ -86,11 +87,6 @@ namespace Tests
                 state.FindServerBox("SB-BETA").Messages.Add(message);
                 return message;
             }
-        }
-
-        private T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>A property of the service's types, which the client and the stand-in both compile.</summary>

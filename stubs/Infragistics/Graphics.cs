@@ -8,9 +8,7 @@ namespace Infragistics.Documents.Reports.Graphics
     public enum FontStyle
     {
         Regular = 0,
-        Bold = 1,
-        Italic = 2,
-        Underline = 4
+        Bold = 1
     }
 
     public class Font

@@ -438,9 +438,7 @@ namespace Infragistics.Documents.Reports.Report
                 foreach (Line line in block.Value)
                 {
                     float x = lineLeft;
-                    if (edge.Alignment.Horizontal == AlignmentKind.Center)
-                        x += (lineRight - lineLeft - line.Width) / 2;
-                    else if (edge.Alignment.Horizontal == AlignmentKind.Right)
+                    if (edge.Alignment.Horizontal == AlignmentKind.Right)
                         x = lineRight - line.Width;
                     Emit(page, line, x, at);
                     at += line.Height;
@@ -469,8 +467,7 @@ namespace Infragistics.Documents.Reports.Report
                 string text = numbering.Template.Replace("[Page #]", (i + 1).ToString()).Replace("[TotalPages]", total.ToString());
                 float width = TextMetrics.Width(text, font);
                 float height = TextMetrics.LineHeight(font);
-                float x = numbering.Alignment.Horizontal == AlignmentKind.Right ? pageWidth - width
-                    : numbering.Alignment.Horizontal == AlignmentKind.Center ? (pageWidth - width) / 2 : 0;
+                float x = numbering.Alignment.Horizontal == AlignmentKind.Right ? pageWidth - width : 0;
                 float top = numbering.Alignment.Vertical == AlignmentKind.Bottom ? pageHeight - height
                     : numbering.Alignment.Vertical == AlignmentKind.Middle ? (pageHeight - height) / 2 : 0;
                 result.Pages[firstPage + i].Texts.Add(new TextItem { X = x + numbering.OffsetX, Y = top + numbering.OffsetY, Text = text, Font = font, Brush = brush });

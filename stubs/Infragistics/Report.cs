@@ -30,7 +30,6 @@ namespace Infragistics.Documents.Reports.Report
     public enum Alignment
     {
         Left,
-        Center,
         Right,
         Top,
         Middle,

@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 [ -n "${DISPLAY:-}" ] || exec xvfb-run -a bash "$0" "$@"
 export MONO_IOMAP=all
+source ./printer.sh
 port="${ISDS_PORT:-8090}"
 dotnet build ISDS.sln -nologo -v q   # also makes the install folder's data.dat again when a first start moved it
 bin="$PWD/003_ISDSWindowsClient/bin/Debug/net48"

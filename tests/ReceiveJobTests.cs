@@ -461,18 +461,32 @@ namespace Tests
             Assert.Contains("rozhodnuti.txt", text);
             Assert.Contains("priloha.txt", text);
 
-            int shownPages = -1;
-            onForm = f =>
+            // Tisk, and the preview's own print button, print through the print dialog to the printer PDF (cups-pdf).
+            string printerFolder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF")).FullName;
+            foreach (ToolStripMenuItem print in new[] { Field<ToolStripMenuItem>(view, "tiskToolStripMenuItem"), Field<ToolStripMenuItem>(view, "náhledTiskuToolStripMenuItem") })
             {
-                if (!(f is PrintPreviewDialog))
-                    return false;
-                shownPages = All(f).OfType<PictureBox>().Count(p => p.Visible && p.Image != null);
-                f.Close();
-                return true;
-            };
-            Field<ToolStripMenuItem>(view, "náhledTiskuToolStripMenuItem").PerformClick();
-            Assert.Equal(Field<Infragistics.Documents.Reports.Report.Projection.IProjectionPageCollection>(view, "pages").Count, shownPages);
-            Assert.True(shownPages > 0);
+                string[] before = Directory.GetFiles(printerFolder);
+                onForm = f =>
+                {
+                    if (f is PrintPreviewDialog)
+                    {
+                        ToolBar toolBar = All(f).OfType<ToolBar>().First();
+                        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(toolBar, new object[] { new ToolBarButtonClickEventArgs(toolBar.Buttons[0]) });
+                        f.Close();
+                    }
+                    else if (f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
+                        All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    return f is PrintPreviewDialog; // Mono shows the print dialog's one form again on each print
+                };
+                print.PerformClick();
+                string printed = null;
+                WaitFor(() => (printed = Directory.GetFiles(printerFolder).Except(before).FirstOrDefault()) != null && File.ReadAllText(printed).TrimEnd().EndsWith("%%EOF"), "the printed PDF");
+                string printedText = PrintMessageTests.PdfText(printed);
+                Assert.Contains(subject, printedText);
+                Assert.Contains("xyz7uvw", printedText);
+                Assert.Contains("rozhodnuti.txt", printedText);
+                Assert.Contains("priloha.txt", printedText);
+            }
 
             view.Close();
             SetLicence(new License.LicenseFeatures { DataBoxesNumber = null });

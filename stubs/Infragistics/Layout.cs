@@ -60,10 +60,13 @@ namespace Infragistics.Documents.Reports.Report
         {
             System.Drawing.Graphics g = graphics.Target;
             System.Drawing.Drawing2D.GraphicsState state = g.Save();
-            // Points as world units; fonts sized in those units (libgdiplus misplaces text drawn
-            // with PageUnit Point).
-            g.PageUnit = System.Drawing.GraphicsUnit.Pixel;
-            g.ScaleTransform(g.DpiX / 72f, g.DpiY / 72f);
+            // Points as world units; fonts sized in those units. libgdiplus misplaces text drawn on a
+            // bitmap with PageUnit Point, and text drawn on a printer's page (which it gives no visible
+            // bounds) with any other unit.
+            bool printer = g.VisibleClipBounds.IsEmpty;
+            g.PageUnit = printer ? System.Drawing.GraphicsUnit.Point : System.Drawing.GraphicsUnit.Pixel;
+            if (!printer)
+                g.ScaleTransform(g.DpiX / 72f, g.DpiY / 72f);
             foreach (LineItem line in Lines)
             {
                 using (System.Drawing.Pen pen = new System.Drawing.Pen(line.Pen.Color.ToDrawing(), line.Pen.Width))

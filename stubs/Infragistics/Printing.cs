@@ -104,6 +104,7 @@ namespace Infragistics.Win.Printing
         private PrintDocument document;
         private bool printButtonHooked;
         private FlowLayoutPanel pagePanel;
+        private PrintController printController;
 
         public UltraPrintPreviewDialog()
         {
@@ -183,6 +184,7 @@ namespace Infragistics.Win.Printing
             }
             else
             {
+                printController = document.PrintController;
                 PrintPreviewControl.Visible = true;
                 base.Document = document;
                 PrintPreviewControl.InvalidatePreview();
@@ -223,13 +225,34 @@ namespace Infragistics.Win.Printing
             }
         }
 
+        /// <summary>
+        /// Mono's preview draws the document through a preview controller that it leaves on the document each time it
+        /// paints: the document leaves the preview and gets its own controller back, so that a print reaches the printer.
+        /// </summary>
+        private void DetachDocument()
+        {
+            if (printController == null)
+                return;
+            base.Document = null;
+            document.PrintController = printController;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            DetachDocument();
+            base.OnFormClosed(e);
+        }
+
         private void PrintFromPreview()
         {
+            DetachDocument();
             PrintingEventArgs e = new PrintingEventArgs();
             if (Printing != null)
                 Printing(this, e);
             if (!e.Cancel && document != null)
                 document.Print();
+            if (printController != null)
+                base.Document = document;
         }
     }
 }

@@ -9,6 +9,7 @@ dotnet build ISDS.sln -nologo -v q   # also makes the install folder's data.dat 
 bin="$PWD/003_ISDSWindowsClient/bin/Debug/net48"
 cfg="$bin/ISDSWindowsClient.exe.config"
 sed -i -e "s|key=\"ISDSServiceAddress\" value=\"[^\"]*\"|key=\"ISDSServiceAddress\" value=\"http://127.0.0.1:$port\"|" \
+       -e "s|key=\"ISDSCertificateServiceAddress\" value=\"[^\"]*\"|key=\"ISDSCertificateServiceAddress\" value=\"https://127.0.0.1:$port\"|" \
        -e "s|key=\"UpdateVersionAddress\" value=\"[^\"]*\"|key=\"UpdateVersionAddress\" value=\"http://127.0.0.1:$port/update/version.xml\"|" "$cfg"
 mono stubs/IsdsServer/bin/Debug/net48/IsdsServer.exe "$port" & server=$!
 trap 'kill $server 2>/dev/null' EXIT

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -146,6 +147,55 @@ namespace Tests
                 Assert.Equal(("Alfa", "alfa01", "AlfaHeslo1", "abc2def"), (kept.DataBoxName, kept.LoginName, kept.Password, kept.DataBoxId));
                 Assert.Equal("Alfa", Tree.Nodes.Find("DATABOX_" + kept.DataBoxGuid, true).Single().Text);
             }
+        }
+
+        /// <summary>
+        /// The wizard's certificate step: a certificate the stand-in doesn't know (made as the README says) is refused with
+        /// the program's message; user alfa03's certificate file connects box A, which receives and sends.
+        /// </summary>
+        [Fact]
+        public void BoxAIsConnectedByCertificateFileAndAnUnknownCertificateIsRefused()
+        {
+            using (Process openssl = Process.Start(new ProcessStartInfo("bash", "-c \"openssl req -x509 -newkey rsa:2048 -nodes -subj /CN=Nikdo -keyout k.pem -out c.pem"
+                + " && openssl pkcs12 -export -legacy -in c.pem -inkey k.pem -out nikdo.pfx -passout pass:\"") { WorkingDirectory = folder, UseShellExecute = false }))
+                openssl.WaitForExit();
+            // The stand-in's server certificate is its own, not a trusted one: the user lets the program accept it.
+            Config config = Config.Load();
+            config.TrustedCertificateRequiredToConnect = false;
+            config.Save();
+            licence.features.CertificateLogin = true;
+            StartProgram();
+            using (Modals modals = new Modals().On<DataBoxCreate>(wizard =>
+            {
+                ((RadioButton)wizard.Controls.Find("rbCertificateConnect", true).Single()).Checked = true;
+                Click(wizard, "btNext");
+                Control cert = wizard.Controls.Find("certConfiguration1", true).Single();
+                Enter(cert, "tbDataBoxName", "Alfa");
+                ((RadioButton)cert.Controls.Find("rbFileCert", true).Single()).Checked = true;
+                Enter(cert, "tbFileCertPath", Path.Combine(folder, "nikdo.pfx"));
+                Click(cert, "btnDataBoxCheck");
+                Enter(cert, "tbFileCertPath", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "alfa03.pfx"));
+                Click(cert, "btnDataBoxCheck");
+                Click(wizard, "btFinish");
+            }))
+            {
+                Member<ToolStripMenuItem>("tsmiDataBoxConfiguration").PerformClick();
+
+                Assert.Equal(new[] { "Špatný certifikát u datové schránky \"Alfa\".",
+                    "Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat." }, modals.Texts);
+            }
+            DataBox boxA = Member<User>("loggedUser").DataBoxes.dataBoxesList.Single();
+            Assert.Equal(("abc2def", DataBox.ConnectionType.FileCert), (boxA.DataBoxId, boxA.Connection));
+            ISDSDeliveredMessage message = new ISDSDeliveredMessage();
+            message.MessageEnvelope.DM = new ISDSDM { IDRecipient = "xyz7uvw", Annotation = "Certifikátem" };
+            message.DeliveredFiles.Files = new[] { new tFilesArrayDmFileExtended { dmFileDescr = "a.txt", dmMimeType = "text/plain", dmFileMetaType = tFilesArrayDmFileDmFileMetaType.main, Item = new byte[] { 65 } } };
+            boxA.CreateMessage(message);
+            message.MessageEnvelope.DM.IDRecipient = "abc2def";
+            new DataBox(PortalType.Real, "beta01", "BetaHeslo1", true).CreateMessage(message);
+            int peeked, received, sent, unread, updated, sentUnread, sentUpdated;
+            bool invalid, error, hasRight;
+            boxA.SynchronizeMessages(null, false, false, out peeked, out received, out sent, out unread, out updated, out sentUnread, out sentUpdated, out invalid, out error, out hasRight, null);
+            Assert.Equal((false, true, true), (error, received > 0, sent > 0));
         }
 
         /// <summary>

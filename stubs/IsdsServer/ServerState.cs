@@ -70,6 +70,22 @@ namespace IsdsServer
             return null;
         }
 
+        /// <summary>The user whose certificate has this SHA-1 thumbprint and the user's data box, or null.</summary>
+        public UserData LoginByCertificate(string thumbprint, out BoxData box)
+        {
+            foreach (var b in DataBoxes)
+            {
+                var user = b.Users.FirstOrDefault(u => u.certificate != null && string.Equals(u.certificate.Replace(":", ""), thumbprint, StringComparison.OrdinalIgnoreCase));
+                if (user != null)
+                {
+                    box = b;
+                    return user;
+                }
+            }
+            box = null;
+            return null;
+        }
+
         public ServerBoxData FindServerBox(string id)
         {
             return ServerBoxes.FirstOrDefault(sb => sb.id == id);
@@ -127,11 +143,12 @@ namespace IsdsServer
         }
     }
 
-    /// <summary>User of a data box (login by name and password).</summary>
+    /// <summary>User of a data box (login by name and password, or by a certificate: its SHA-1 thumbprint in hex).</summary>
     public class UserData
     {
         [XmlAttribute] public string login;
         [XmlAttribute] public string password;
+        [XmlAttribute] public string certificate;
         [XmlAttribute] public string isdsID;
         [XmlAttribute] public string pnFirstName;
         [XmlAttribute] public string pnLastName;

@@ -13,7 +13,8 @@ namespace ISDSLibrary
     /// </summary>
     /// <remarks>
     /// Each call gets a new proxy, so it always uses the current login, password, certificate and address.
-    /// The services' base address is the ISDSServiceAddress setting, else "https://" + the box's ConnURI.
+    /// The services' base address is the ISDSServiceAddress setting (a certificate box's: ISDSCertificateServiceAddress),
+    /// else "https://" + the box's ConnURI.
     /// A status code other than 0 is thrown as StatusCodeException, except where the caller gets the status.
     /// </remarks>
     public class ISDSBox
@@ -137,7 +138,7 @@ namespace ISDSLibrary
             {
                 // Read from the program's config file itself: in a second application domain (as under a test runner),
                 // Mono's web services, once started, leave ConfigurationManager.AppSettings empty.
-                KeyValueConfigurationElement address = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["ISDSServiceAddress"];
+                KeyValueConfigurationElement address = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[loginType == LoginType.Cert ? "ISDSCertificateServiceAddress" : "ISDSServiceAddress"];
                 return address == null || String.IsNullOrEmpty(address.Value) ? "https://" + ((DataBox)this).ConnURI : address.Value.TrimEnd('/');
             }
         }
@@ -162,7 +163,10 @@ namespace ISDSLibrary
             }
             else
             {
-                service.ClientCertificates.Add(LoadCertificate());
+                // A pooled connection keeps the certificate it was opened with: each certificate gets its own connections.
+                X509Certificate cert = LoadCertificate();
+                service.ClientCertificates.Add(cert);
+                service.ConnectionGroupName = cert.GetCertHashString();
             }
             return service;
         }

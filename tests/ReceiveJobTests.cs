@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using ISDS;
@@ -443,10 +444,11 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintAndExport_PdfHoldsSubjectSenderAndAttachmentsAndPreviewOpens_WithTheLicenceFeature()
+        public void PrintAndExport_PdfHoldsSubjectSenderAttachmentsAndTimeStampAndPreviewOpens_WithTheLicenceFeature()
         {
             string subject = NewSubject("Tisk");
             string id;
+            DateTime sent = DateTime.Now;
             ViewMessageForm view = ReceiveAndOpen(subject, out id);
             Assert.True(Field<ToolStripSplitButton>(view, "tssbtPrintAndExport").Enabled);
             string pdf = Path.Combine(folder, "zprava.pdf"), proposed = null;
@@ -460,6 +462,10 @@ namespace Tests
             Assert.Contains("Městský úřad Beta", text);
             Assert.Contains("rozhodnuti.txt", text);
             Assert.Contains("priloha.txt", text);
+            // The server's time-stamp over the message: its time (made at the download), serial number and authority.
+            Match stamp = Regex.Match(text, "Časové razítko:\\s+(.+), [0-9A-F]+, ISDS stand-in time-stamping authority");
+            Assert.True(stamp.Success, text);
+            Assert.InRange(DateTime.Parse(stamp.Groups[1].Value), sent.AddSeconds(-1), DateTime.Now);
 
             int shownPages = -1;
             onForm = f =>

@@ -135,7 +135,7 @@ namespace IsdsServer
             // is delivered only by ConfirmDelivery.
             if (received && m.Status == 4 && m.Type != "K")
                 Accept(m, "Zpráva byla doručena přihlášením.");
-            return new tSignedMessDownOutput { dmSignature = signer.Value.Sign(MessageXml.Build(m, state, received)), dmStatus = Ok };
+            return new tSignedMessDownOutput { dmSignature = signer.Value.Sign(MessageXml.Build(m, state, received, signer.Value)), dmStatus = Ok };
         }
         #endregion
 

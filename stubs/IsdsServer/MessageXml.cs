@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
 
@@ -30,21 +31,49 @@ namespace IsdsServer
             return senderTypes.TryGetValue(box.dbType, out type) ? type : 0;
         }
 
-        /// <summary>UTF-8 bytes of the message XML, without declaration or byte order mark.</summary>
-        public static byte[] Build(StoredMessage m, ServerState state, bool received)
+        private static readonly XmlWriterSettings settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), OmitXmlDeclaration = true };
+
+        /// <summary>
+        /// UTF-8 bytes of the message XML, without declaration or byte order mark. As in ISDS, dmHash is the hash of
+        /// the dmDm element and dmQTimestamp the authority's time-stamp over it, made at the first download.
+        /// </summary>
+        public static byte[] Build(StoredMessage m, ServerState state, bool received, CmsSigner signer)
         {
-            BoxData sender = state.FindBox(m.SenderBoxId);
-            BoxData recipient = state.FindBox(m.RecipientBoxId);
             string envNs = received ? ReceivedNs : SentNs;
+            byte[] dmDm = DmDm(m, state);
+            byte[] hash = SHA256.Create().ComputeHash(dmDm);
+            if (m.QTimestamp == null)
+                m.QTimestamp = signer.Timestamp(hash);
 
             var stream = new MemoryStream();
-            var settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), OmitXmlDeclaration = true };
             using (XmlWriter w = XmlWriter.Create(stream, settings))
             {
                 w.WriteStartElement("q", "MessageDownloadResponse", envNs);
                 w.WriteStartElement("q", "dmReturnedMessage", envNs);
                 w.WriteAttributeString("dmType", m.Type);
+                w.WriteRaw(Encoding.UTF8.GetString(dmDm));
+                w.WriteStartElement("dmHash", envNs);
+                w.WriteAttributeString("algorithm", "SHA-256");
+                w.WriteBase64(hash, 0, hash.Length);
+                w.WriteEndElement();
+                w.WriteElementString("dmQTimestamp", envNs, Convert.ToBase64String(m.QTimestamp));
+                w.WriteElementString("dmDeliveryTime", envNs, Time(m.DeliveryTime));
+                w.WriteElementString("dmAcceptanceTime", envNs, Time(m.AcceptanceTime));
+                w.WriteElementString("dmMessageStatus", envNs, m.Status.ToString());
+                w.WriteElementString("dmAttachmentSize", envNs, m.AttachmentSize.ToString());
+                w.WriteEndElement();
+                w.WriteEndElement();
+            }
+            return stream.ToArray();
+        }
 
+        private static byte[] DmDm(StoredMessage m, ServerState state)
+        {
+            BoxData sender = state.FindBox(m.SenderBoxId);
+            BoxData recipient = state.FindBox(m.RecipientBoxId);
+            var stream = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(stream, settings))
+            {
                 w.WriteStartElement("p", "dmDm", DmNs);
                 Dm(w, "dmID", m.Id);
                 Dm(w, "dbIDSender", sender.dbID);
@@ -79,13 +108,6 @@ namespace IsdsServer
                     w.WriteElementString("dmEncodedContent", DmNs, Convert.ToBase64String(f.Content));
                     w.WriteEndElement();
                 }
-                w.WriteEndElement();
-                w.WriteEndElement();
-
-                w.WriteElementString("dmDeliveryTime", envNs, Time(m.DeliveryTime));
-                w.WriteElementString("dmAcceptanceTime", envNs, Time(m.AcceptanceTime));
-                w.WriteElementString("dmMessageStatus", envNs, m.Status.ToString());
-                w.WriteElementString("dmAttachmentSize", envNs, m.AttachmentSize.ToString());
                 w.WriteEndElement();
                 w.WriteEndElement();
             }

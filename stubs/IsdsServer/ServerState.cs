@@ -176,6 +176,8 @@ namespace IsdsServer
         public DateTime? DeliveryTime;
         public DateTime? AcceptanceTime;
         public int Status;
+        /// <summary>The time-stamp token of the message, made at its first download.</summary>
+        public byte[] QTimestamp;
         public List<KeyValuePair<DateTime, string>> Events = new List<KeyValuePair<DateTime, string>>();
 
         public int AttachmentSize

@@ -343,6 +343,51 @@ namespace Tests
         }
         #endregion
 
+        #region Receiving again, the list after receiving and opening, the bubble
+        [Fact]
+        public void Receive_ThreeTimesInARowShowsEachNewMessageInTheOpenFolder_OpenedRowIsNoLongerBold()
+        {
+            DataBox boxA = StartProgram();
+            Select("DATABOX-INBOX_" + boxA.DataBoxGuid);
+            ListView list = Field<ListView>(mainForm, "lvMessages");
+            Func<string, ListViewItem> row = id => list.Items.Cast<ListViewItem>().SingleOrDefault(i => ((ClientMessageInfo)i.Tag).messageInfo.DM.ID == id);
+            // An error box (Retry/Cancel for the last box) is cancelled.
+            answer = text => "Cancel";
+            string last = null;
+            for (int i = 0; i < 3; i++)
+            {
+                last = SendFromBToA(NewSubject("Znovu"));
+                ReceiveFromToolbar();
+                Assert.Empty(messageBoxes);
+                Assert.True(row(last)?.Font.Bold);
+            }
+
+            OpenFromInbox(boxA, last);
+
+            Assert.False(row(last).Font.Bold);
+        }
+
+        [Fact]
+        public void BackgroundSynchronization_BubbleCountsOnlyTheMessagesDownloaded()
+        {
+            DataBox boxA = StartProgram();
+            Func<string> synchronize = () =>
+            {
+                // A tick of the box's timer; the bubble shown when the synchronisation ends, closed.
+                typeof(MainForm).GetMethod("EnqueueDataBoxToSynchronize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainForm, new object[] { boxA });
+                WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>(mainForm, "bwProcessDataBoxesToSynchronizeQueue").IsBusy, "the synchronisation's end");
+                Form bubble = Application.OpenForms.Cast<Form>().SingleOrDefault(f => f.GetType().FullName == "System.Windows.Forms.NotifyIcon+BalloonWindow" && f.Visible);
+                bubble?.Close();
+                return bubble?.Text;
+            };
+            synchronize();
+            SendFromBToA(NewSubject("Bublina"));
+
+            Assert.Equal("Počet nových nepřečtených zpráv: 1", synchronize());
+            Assert.Null(synchronize());
+        }
+        #endregion
+
         #region The message window
         [Fact]
         public void Open_ShowsEnvelopeAndAttachmentsMarksReadAndSavesAnAttachment()

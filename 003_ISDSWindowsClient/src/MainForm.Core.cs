@@ -537,8 +537,8 @@ namespace ISDSWindowsClient
         }
 
         /// <summary>
-        /// Synchronises the queued boxes one by one; the result is the number of unread received
-        /// messages downloaded.
+        /// Synchronises the queued boxes one by one; the result is the number of received messages
+        /// downloaded.
         /// </summary>
         private void bwProcessDataBoxesToSynchronizeQueue_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -566,7 +566,7 @@ namespace ISDSWindowsClient
                         bool invalid, error, hasRight;
                         dataBox.SynchronizeMessages(null, true, false, out peeked, out downloadedReceived, out downloadedSent,
                             out unread, out receivedUpdated, out sentUnread, out sentUpdated, out invalid, out error, out hasRight, null);
-                        receivedUnread += unread;
+                        receivedUnread += downloadedReceived;
                     }
                     catch (Exception ex)
                     {
@@ -601,8 +601,6 @@ namespace ISDSWindowsClient
 
             foreach (DataBox dataBox in loggedUser.DataBoxes.dataBoxesList)
                 UpdateTreeViewDataBox(dataBox);
-            if (selectedDataBox != null)
-                Refresh(selectedDataBox);
             if (e.Error == null && (int)e.Result > 0)
                 NotifyUnreadMessages((int)e.Result);
 
@@ -750,11 +748,15 @@ namespace ISDSWindowsClient
 
         /// <summary>
         /// Writes the unread counts of the box into its node and the nodes of its received
-        /// folders: "Přijaté (2)", the box node in bold while it has unread messages.
+        /// folders: "Přijaté (2)", the box node in bold while it has unread messages. The list of
+        /// the box's folder shown is refilled, though not for each message while the box is
+        /// synchronising: the synchronisation's end refills it.
         /// </summary>
         private void UpdateTreeViewDataBox(DataBox dataBox)
         {
             UpdateTreeViewDataBox("DATABOX", dataBox);
+            if (selectedDataBox == dataBox && !dataBox.Synchronizing && selectedNodeName.StartsWith("DATABOX-"))
+                lvMessages.FillMessages(dataBox, lastFilledMessages, lastFilledCustomFolder);
         }
 
         private void UpdateTreeViewSharedDataBox(SharedDataBox sharedDataBox)

@@ -306,6 +306,10 @@ namespace ISDSWindowsClient.Message
                             break;
                     }
                 }
+                finally
+                {
+                    databox.SynchronizingStepChanged -= new DataBox.DataBoxAsyncHandler(databox_SynchronizingStepChanged);
+                }
             }
 
             // The total reported is the sum of both counters, e.g. count 3 and newCount 2 give 5.

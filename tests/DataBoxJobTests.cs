@@ -116,6 +116,10 @@ namespace Tests
                     Enter(loginPass, "tbLoginName", "alfa01");
                     Enter(loginPass, "tbPassword", "Spatne1");
                     Click(loginPass, "btnDataBoxCheck");
+                    // Dokončit refuses a box whose ID can't be had, with the test's error; the wizard stays open.
+                    Click(wizard, "btFinish");
+                    Assert.Equal(DialogResult.None, wizard.DialogResult);
+                    Assert.Empty(Member<User>("loggedUser").DataBoxes.dataBoxesList);
                     Enter(loginPass, "tbPassword", "AlfaHeslo1");
                     Click(loginPass, "btnDataBoxCheck");
                     Click(wizard, "btFinish");
@@ -128,14 +132,15 @@ namespace Tests
             {
                 Member<ToolStripMenuItem>("tsmiDataBoxConfiguration").PerformClick();
 
-                Assert.Equal(2, modals.Texts.Count);
+                Assert.Equal(3, modals.Texts.Count);
                 Assert.StartsWith("Špatné jméno nebo heslo u datové schránky \"Alfa\".", modals.Texts[0]);
-                Assert.Equal("Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat.", modals.Texts[1]);
+                Assert.Equal(modals.Texts[0], modals.Texts[1]);
+                Assert.Equal("Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat.", modals.Texts[2]);
 
                 // The licence allows one box: the context menu of "Datové schránky" stops at the gate.
                 Select("DATABOXES");
                 Member<KryptonCommand>("cmdNewDataBox").PerformExecute();
-                Assert.Equal("Maximální počet datových schránek pro Vaší licenci: 1", modals.Texts[2]);
+                Assert.Equal("Maximální počet datových schránek pro Vaší licenci: 1", modals.Texts[3]);
 
                 Select("DATABOX_" + Member<User>("loggedUser").DataBoxes.dataBoxesList.Single().DataBoxGuid);
                 Member<KryptonCommand>("cmdViewDataBoxID").PerformExecute();
@@ -261,7 +266,10 @@ namespace Tests
                     Click(loginPass, "btnDataBoxCheck");
                     Click(dialog, "btSharing");
                     Click(dialog, "btEyeHole");
-                    Click(dialog, "btnOk");
+                    // Uložit lies inside the window, where it can be clicked.
+                    Button save = (Button)dialog.Controls.Find("btnOk", true).Single();
+                    Assert.True(dialog.ClientRectangle.Contains(dialog.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))));
+                    save.PerformClick();
                 })
                 .On<RequiringPasswordForm>(dialog =>
                 {
@@ -298,7 +306,8 @@ namespace Tests
                     "Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat." }, modals.Texts);
                 Assert.Equal("Alfa účtárna", Tree.Nodes.Find("DATABOX_" + boxA.DataBoxGuid, true).Single().Text);
 
-                DataBox kept = Config.Load().users.FindUser("tester").DataBoxes.dataBoxesList.Single();
+                StartProgram();
+                DataBox kept = Member<User>("loggedUser").DataBoxes.dataBoxesList.Single();
                 Assert.Equal(("Alfa účtárna", null, false, "alfa02"), (kept.DataBoxName, kept.Password, kept.EnteredPass, kept.EyeHole.LoginName));
                 SharedForUser shared = kept.Sharing.SharingForUsers.Single();
                 Assert.Equal(("Alfa sdílená", "kolega", true, false), (kept.Sharing.SharingName, shared.Login, shared.SharingRights.Delivered, shared.SharingRights.Sent));

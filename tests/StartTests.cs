@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using ISDSLibrary;
 using ISDSWindowsClient;
@@ -26,6 +28,7 @@ namespace Tests
 
         public void Dispose()
         {
+            ISDSDBDataSet.CloseConnection();
             Config.configFileName = savedConfigFileName;
             Directory.Delete(folder, true);
         }
@@ -77,6 +80,20 @@ namespace Tests
 
             Assert.Throws<CryptographicException>(() => License.Install(file));
             Assert.False(File.Exists(License.licenseFile));
+        }
+
+        [Fact]
+        public void ClosingTheLoginWindowOfAMaximisedStartEndsTheProgram()
+        {
+            IsdsServerTests.MakeDatabase(folder);
+            new Config { MaximalizeMainWindowOnStartup = true, CheckNewVersionOnStartup = false }.Save();
+            using (Modals modals = new Modals().On<LoginForm>(form => ((Button)form.Controls.Find("btCancel", true).Single()).PerformClick()))
+            using (MainForm program = new MainForm())
+            {
+                program.Show();
+                Assert.True(program.IsDisposed);
+                Assert.Empty(modals.Texts);
+            }
         }
 
         [Fact]

@@ -120,9 +120,13 @@ namespace ISDSWindowsClient
                 DataBox dataBox = NewDataBox();
                 using (new CursorKeeper(Cursors.WaitCursor))
                 {
-                    // The ID is looked up once here (GetOwnerInfoFromLogin); a failed lookup leaves it empty
-                    // and the box is created all the same.
-                    dataBox.GetDataBoxId();
+                    // The ID is looked up once here (GetOwnerInfoFromLogin); a box without it is not created: the
+                    // test tells why and the wizard stays open.
+                    if (String.IsNullOrEmpty(dataBox.GetDataBoxId()))
+                    {
+                        dataBox.TestConnectionDialog();
+                        return;
+                    }
                     if (!dataBox.EnteredPass)
                         dataBox.Password = null;
 

@@ -110,8 +110,6 @@ namespace ISDSWindowsClient
             ISDSWindowsClient.Settings.SettingsForm.ApplyProxy(config.ProxyConn);
             if (!config.TrustedCertificateRequiredToConnect)
                 ServicePointManager.ServerCertificateValidationCallback = AcceptServerCertificate;
-            if (config.MaximalizeMainWindowOnStartup)
-                WindowState = FormWindowState.Maximized;
             // The server list shows its Designer columns, not those MessageListView makes for local messages.
             lvServerBoxMessages.Columns.Clear();
             lvServerBoxMessages.Columns.AddRange(new ColumnHeader[] { columnHeader1, columnHeader2, columnHeader3, columnHeader4,
@@ -123,8 +121,11 @@ namespace ISDSWindowsClient
             tvLeftPanel.AfterLabelEdit += tvLeftPanel_AfterLabelEdit;
 
             License.Load();
+            // Maximised only once signed in: Mono's Show reads the handle of a maximised form after Load, disposed by Close.
             if (!LogInUser(true))
                 Close();
+            else if (config.MaximalizeMainWindowOnStartup)
+                WindowState = FormWindowState.Maximized;
         }
 
         private void MainForm_Shown(object sender, EventArgs e)

@@ -302,6 +302,27 @@ namespace Tests
             Assert.NotNull(Row(ShowFolder("SERVERBOX-SERVINGROOM", podatelna), message));
         }
 
+        [Theory, InlineData(false), InlineData(true)]
+        public void ServingRoomShownIsCheckedEveryIntervalUnlessDeactivated(bool deactivated)
+        {
+            // 0.002 minutes: a tick every 120 ms.
+            ServerBox podatelna = new ServerBox(Guid.NewGuid(), "Podatelna", address, "SB-BETA", "podatelna", "Podatelna1", 0.002m, deactivated);
+            Start(podatelna);
+            ListView list = ShowFolder("SERVERBOX-SERVINGROOM", podatelna);
+            ServerBoxMessageData arrived = AddMessage("", false);
+
+            Wait();
+
+            Assert.Equal(!deactivated, Row(list, arrived) != null);
+        }
+
+        /// <summary>Runs the main window's message loop for a second.</summary>
+        private static void Wait()
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
         [Fact]
         public void ChangedAddressIsUsedByTheNextCall()
         {

@@ -512,6 +512,7 @@ namespace ISDSWindowsClient
             {
                 case DialogResult.OK:
                     loggedUser.ServerBoxes.AddServerBox(sbCreate.newServerBox);
+                    CreateAndRunAutoSynchronizeTimer(sbCreate.newServerBox);
                     SaveConfig();
                     LoadLeftPanelTreeView();
                     break;

@@ -56,7 +56,7 @@ namespace ISDSWindowsClient
         /// the head until it is done, so Peek gives the running box. Locked on itself.
         /// </summary>
         private readonly Queue<DataBox> dataBoxesToSynchronize = new Queue<DataBox>();
-        private readonly Dictionary<DataBox, System.Windows.Forms.Timer> autoSynchronizeTimers = new Dictionary<DataBox, System.Windows.Forms.Timer>();
+        private readonly Dictionary<object, System.Windows.Forms.Timer> autoSynchronizeTimers = new Dictionary<object, System.Windows.Forms.Timer>();
         /// <summary>
         /// While true, the background synchronisation starts no further box.
         /// </summary>
@@ -192,6 +192,8 @@ namespace ISDSWindowsClient
                 BindDataBoxEvents(dataBox);
                 CreateAndRunAutoSynchronizeTimer(dataBox);
             }
+            foreach (ServerBox serverBox in loggedUser.ServerBoxes.serverBoxesList)
+                CreateAndRunAutoSynchronizeTimer(serverBox);
             SetWindowTitle();
             LoadLeftPanelTreeView();
             CheckLicense();
@@ -204,6 +206,8 @@ namespace ISDSWindowsClient
                 UnbindDataBoxEvents(dataBox);
                 StopAutoSynchronizeTimer(dataBox);
             }
+            foreach (ServerBox serverBox in loggedUser.ServerBoxes.serverBoxesList)
+                StopAutoSynchronizeTimer(serverBox);
             lock (dataBoxesToSynchronize)
             {
                 // A box being synchronised stays at the head until the worker is done with it.
@@ -389,6 +393,11 @@ namespace ISDSWindowsClient
 
         private void serverBoxesList_ServerBoxesChanged(object source, EventArgsServerBox e)
         {
+            // A reorder carries no box; a removed box is no longer in the list.
+            if (e != null && loggedUser.ServerBoxes.serverBoxesList.Contains(e.serverBox))
+                CreateAndRunAutoSynchronizeTimer(e.serverBox);
+            else if (e != null)
+                StopAutoSynchronizeTimer(e.serverBox);
             SaveConfig();
             LoadLeftPanelTreeView();
         }
@@ -505,23 +514,39 @@ namespace ISDSWindowsClient
         /// </summary>
         private void CreateAndRunAutoSynchronizeTimer(DataBox dataBox)
         {
-            StopAutoSynchronizeTimer(dataBox);
-            if (dataBox.AutoSynchronizeIntervalInMinutes <= 0)
+            CreateAndRunAutoSynchronizeTimer(dataBox, dataBox.AutoSynchronizeIntervalInMinutes, delegate { EnqueueDataBoxToSynchronize(dataBox); });
+        }
+
+        /// <summary>
+        /// A server box's timer refreshes it as a manual refresh does, unless the box is deactivated.
+        /// </summary>
+        private void CreateAndRunAutoSynchronizeTimer(ServerBox serverBox)
+        {
+            CreateAndRunAutoSynchronizeTimer(serverBox, serverBox.AutoSynchronizeIntervalInMinutes, delegate { if (!serverBox.Deactivated) Refresh(serverBox); });
+        }
+
+        /// <summary>
+        /// The timers belong to the window's components, so they end with it.
+        /// </summary>
+        private void CreateAndRunAutoSynchronizeTimer(object box, decimal intervalInMinutes, EventHandler tick)
+        {
+            StopAutoSynchronizeTimer(box);
+            if (intervalInMinutes <= 0)
                 return;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = (int)(dataBox.AutoSynchronizeIntervalInMinutes * 60000);
-            timer.Tick += delegate { EnqueueDataBoxToSynchronize(dataBox); };
-            autoSynchronizeTimers[dataBox] = timer;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer(components);
+            timer.Interval = (int)(intervalInMinutes * 60000);
+            timer.Tick += tick;
+            autoSynchronizeTimers[box] = timer;
             timer.Start();
         }
 
-        private void StopAutoSynchronizeTimer(DataBox dataBox)
+        private void StopAutoSynchronizeTimer(object box)
         {
             System.Windows.Forms.Timer timer;
-            if (autoSynchronizeTimers.TryGetValue(dataBox, out timer))
+            if (autoSynchronizeTimers.TryGetValue(box, out timer))
             {
                 timer.Dispose();
-                autoSynchronizeTimers.Remove(dataBox);
+                autoSynchronizeTimers.Remove(box);
             }
         }
 

@@ -489,7 +489,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PrintAndExport_PdfHoldsSubjectSenderAttachmentsAndTimeStampAndPreviewOpens_WithTheLicenceFeature()
+        public void PrintAndExport_PdfAndPrintsHoldSubjectSenderAttachmentsAndTimeStamp_WithTheLicenceFeature()
         {
             string subject = NewSubject("Tisk");
             string id;

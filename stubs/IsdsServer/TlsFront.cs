@@ -40,7 +40,12 @@ namespace IsdsServer
         {
             listener.Start();
             new Thread(Accept) { IsBackground = true }.Start();
-            ThreadPool.QueueUserWorkItem(_ => { X509Certificate2 made = serverCertificate.Value; });
+        }
+
+        /// <summary>Makes the server certificate (it takes seconds) ahead of the first TLS connection.</summary>
+        public void MakeServerCertificate()
+        {
+            X509Certificate2 made = serverCertificate.Value;
         }
 
         public void Stop()

@@ -21,7 +21,7 @@ namespace IsdsServer
         /// <summary>ETSI EN 319 421 best practices time-stamp policy.</summary>
         private const string TimeStampPolicy = "0.4.0.2023.1.1";
 
-        private readonly SecureRandom random = new SecureRandom();
+        private static readonly SecureRandom random = new SecureRandom();
         private readonly AsymmetricKeyParameter privateKey;
         private readonly X509Certificate certificate;
         private readonly TimeStampTokenGenerator timeStamper;
@@ -39,7 +39,7 @@ namespace IsdsServer
             timeStamper.SetCertificates(X509StoreFactory.Create("Certificate/Collection", new X509CollectionStoreParameters(new[] { timeStampCertificate })));
         }
 
-        private AsymmetricCipherKeyPair NewKeys()
+        internal static AsymmetricCipherKeyPair NewKeys()
         {
             var keyGenerator = new RsaKeyPairGenerator();
             keyGenerator.Init(new KeyGenerationParameters(random, 2048));
@@ -47,7 +47,7 @@ namespace IsdsServer
         }
 
         /// <summary>Self-signed; a time-stamping one is for time-stamping only (RFC 3161 2.3).</summary>
-        private X509Certificate NewCertificate(string subject, AsymmetricCipherKeyPair keys, bool timeStamping)
+        internal static X509Certificate NewCertificate(string subject, AsymmetricCipherKeyPair keys, bool timeStamping)
         {
             var name = new X509Name(subject);
             var generator = new X509V3CertificateGenerator();

@@ -10,11 +10,7 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Threading;
 using System.Threading.Tasks;
-using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Operators;
-using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
@@ -127,25 +123,13 @@ namespace IsdsServer
         /// <summary>A self-signed server certificate with its key (BouncyCastle, as the signing one).</summary>
         private static X509Certificate2 MakeCertificate()
         {
-            var random = new SecureRandom();
-            var keyGenerator = new RsaKeyPairGenerator();
-            keyGenerator.Init(new KeyGenerationParameters(random, 2048));
-            AsymmetricCipherKeyPair keys = keyGenerator.GenerateKeyPair();
-
-            var name = new X509Name("CN=127.0.0.1, O=IsdsServer, C=CZ");
-            var generator = new X509V3CertificateGenerator();
-            generator.SetSerialNumber(BigInteger.ValueOf(DateTime.UtcNow.Ticks));
-            generator.SetIssuerDN(name);
-            generator.SetSubjectDN(name);
-            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
-            generator.SetPublicKey(keys.Public);
-            X509Certificate certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private, random));
+            AsymmetricCipherKeyPair keys = CmsSigner.NewKeys();
+            X509Certificate certificate = CmsSigner.NewCertificate("CN=127.0.0.1, O=IsdsServer, C=CZ", keys, false);
 
             Pkcs12Store store = new Pkcs12StoreBuilder().Build();
             store.SetKeyEntry("server", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(certificate) });
             var pfx = new MemoryStream();
-            store.Save(pfx, "server".ToCharArray(), random);
+            store.Save(pfx, "server".ToCharArray(), new SecureRandom());
             return new X509Certificate2(pfx.ToArray(), "server");
         }
     }

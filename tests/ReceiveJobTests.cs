@@ -208,7 +208,8 @@ namespace Tests
 
         private static string NewSubject(string text)
         {
-            return text + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // No "ff": the printer's PDF keeps that ligature as one glyph, without its letters in the text.
+            return text + " " + Guid.NewGuid().ToString("N").Substring(0, 8).Replace('f', 'x');
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ISDS;
 using ISDSLibrary;
+using ISDSLibrary.SharedForms.Configuration.DataBox;
 using ISDSWindowsClient;
 using ISDSWindowsClient.DataBoxForms;
 using ISDSWindowsClient.Message;
@@ -214,18 +215,27 @@ namespace Tests
 
         /// <summary>
         /// Starts the main window as the program does (MainForm_Load, MainForm_Shown) for a local user with box A who
-        /// signs in automatically; returns the logged user's box A.
+        /// signs in automatically (shared: Jana's box A, shared with him with the right to its inbox); returns box A
+        /// as the main window holds it.
         /// </summary>
-        private DataBox StartProgram(Action<User> setUser = null)
+        private DataBox StartProgram(Action<User> setUser = null, bool shared = false)
         {
             // As the box dialog (DataBoxCreate) makes it: the ID is learnt when the box is created.
             DataBox boxA = new DataBox(PortalType.Real, "alfa01", "AlfaHeslo1", "Alfa", true, Guid.NewGuid(), 0, false, null) { DataBoxId = "abc2def" };
             User user = new User { login = "novak", password = "tajne123", name = "Jan Novák" };
-            user.DataBoxes.AddDataBox(boxA);
+            User owner = shared ? new User { login = "jana", password = "heslo2", name = "Jana" } : user;
+            owner.DataBoxes.AddDataBox(boxA);
+            if (shared)
+            {
+                boxA.Sharing = new DataBoxSharing { SharingName = "Alfa od Jany" };
+                boxA.Sharing.SharingForUsers.Add(new SharedForUser { Login = "novak", SharingRights = new SharingRights { Delivered = true } });
+            }
             if (setUser != null)
                 setUser(user);
             Config config = new Config { AutoLogonLogin = "novak", CheckNewVersionOnStartup = false };
             config.users.AddUser(user);
+            if (shared)
+                config.users.AddUser(owner);
             config.Save();
 
             mainForm = new MainForm();
@@ -233,7 +243,7 @@ namespace Tests
             WaitFor(() => Field<TreeView>(mainForm, "tvLeftPanel").Nodes.Count > 0, "the tree");
             // The jobs are tried behind the licence gate: the start found no licence (License.Load); the test sets one.
             SetLicence(new License.LicenseFeatures { DataBoxesNumber = null, KDZ = true, PrintExportEmailMessages = true });
-            return Field<User>(mainForm, "loggedUser").DataBoxes.dataBoxesList[0];
+            return shared ? Field<List<SharedDataBox>>(mainForm, "sharedDataBoxes")[0].DataBox : Field<User>(mainForm, "loggedUser").DataBoxes.dataBoxesList[0];
         }
 
         private static void SetLicence(License.LicenseFeatures features)
@@ -268,11 +278,23 @@ namespace Tests
             Field<TreeView>(mainForm, "tvLeftPanel").SelectedNode = Node(nodeName);
         }
 
-        /// <summary>Selects the message in A's inbox and opens it with "Zobrazit" on the toolbar; the window opened, or null.</summary>
-        private ViewMessageForm OpenFromInbox(DataBox boxA, string id)
+        /// <summary>The message's row in the list shown, or null.</summary>
+        private ListViewItem Row(string id)
         {
-            Select("DATABOX-INBOX_" + boxA.DataBoxGuid);
-            Field<ListView>(mainForm, "lvMessages").Items.Cast<ListViewItem>().Single(i => ((ClientMessageInfo)i.Tag).messageInfo.DM.ID == id).Selected = true;
+            return Field<ListView>(mainForm, "lvMessages").Items.Cast<ListViewItem>().SingleOrDefault(i => ((ClientMessageInfo)i.Tag).messageInfo.DM.ID == id);
+        }
+
+        /// <summary>The rows of the list shown and the count in the status bar.</summary>
+        private void AssertCountShown()
+        {
+            Assert.Equal(Field<ListView>(mainForm, "lvMessages").Items.Count.ToString(), Field<ToolStripStatusLabel>(mainForm, "tsslbSumCount").Text);
+        }
+
+        /// <summary>Selects the message in A's inbox (or the shared box's) and opens it with "Zobrazit" on the toolbar; the window opened, or null.</summary>
+        private ViewMessageForm OpenFromInbox(DataBox boxA, string id, string inbox = "DATABOX-INBOX_")
+        {
+            Select(inbox + boxA.DataBoxGuid);
+            Row(id).Selected = true;
             Field<ToolStripButton>(mainForm, "tsbtViewMessage").PerformClick();
             ViewMessageForm view = Application.OpenForms.OfType<ViewMessageForm>().SingleOrDefault(v => v.Message.MessageEnvelope.DM.ID == id);
             if (view != null)
@@ -351,8 +373,6 @@ namespace Tests
         {
             DataBox boxA = StartProgram();
             Select("DATABOX-INBOX_" + boxA.DataBoxGuid);
-            ListView list = Field<ListView>(mainForm, "lvMessages");
-            Func<string, ListViewItem> row = id => list.Items.Cast<ListViewItem>().SingleOrDefault(i => ((ClientMessageInfo)i.Tag).messageInfo.DM.ID == id);
             // An error box (Retry/Cancel for the last box) is cancelled.
             answer = text => "Cancel";
             string last = null;
@@ -361,12 +381,28 @@ namespace Tests
                 last = SendFromBToA(NewSubject("Znovu"));
                 ReceiveFromToolbar();
                 Assert.Empty(messageBoxes);
-                Assert.True(row(last)?.Font.Bold);
+                Assert.True(Row(last)?.Font.Bold);
+                AssertCountShown();
             }
 
             OpenFromInbox(boxA, last);
 
-            Assert.False(row(last).Font.Bold);
+            Assert.False(Row(last).Font.Bold);
+        }
+
+        [Fact]
+        public void Receive_SharedBoxShowsTheNewMessageInItsOpenFolder_OpenedRowIsNoLongerBold()
+        {
+            DataBox boxA = StartProgram(shared: true);
+            Select("SHAREDDATABOX-INBOX_" + boxA.DataBoxGuid);
+            string id = SendFromBToA(NewSubject("Sdílená"));
+
+            ReceiveFromToolbar();
+
+            Assert.True(Row(id)?.Font.Bold);
+            AssertCountShown();
+            OpenFromInbox(boxA, id, "SHAREDDATABOX-INBOX_");
+            Assert.False(Row(id).Font.Bold);
         }
 
         [Fact]

@@ -316,6 +316,32 @@ namespace Tests
             Assert.Equal(!deactivated, Row(list, arrived) != null);
         }
 
+        [Fact]
+        public void UntickedAutomaticCheckIsKeptAsZeroAndStopsTheChecks()
+        {
+            Start(Box("Podatelna", "podatelna", "Podatelna1"));
+            bool? tickedWhenReopened = null;
+            Func<Form, CheckBox> tick = dialog => (CheckBox)dialog.Controls.Find("cbAutoSynchronize", true)[0];
+            WhenShown<ServerBoxesList>(f => true, boxes =>
+            {
+                ListView rows = (ListView)boxes.Controls.Find("lvServerBoxesList", true)[0];
+                rows.Items[0].Selected = true;
+                WhenShown<ServerBoxSet>(f => true, dialog => { tick(dialog).Checked = false; Click(dialog, "btnOk"); });
+                Click(boxes, "btnSetServerBox");
+                rows.SelectedItems.Clear();
+                rows.Items[0].Selected = true;
+                WhenShown<ServerBoxSet>(f => true, dialog => { tickedWhenReopened = tick(dialog).Checked; Click(dialog, "btnCancel"); });
+                Click(boxes, "btnSetServerBox");
+                Click(boxes, "btnClose");
+            });
+
+            Field<ToolStripMenuItem>(mainForm, "správaServerovýchSchránekToolStripMenuItem").PerformClick();
+
+            Assert.Equal(0, Config.Load().users.FindUser("petra").ServerBoxes.serverBoxesList.Single().AutoSynchronizeIntervalInMinutes);
+            Assert.False(tickedWhenReopened);
+            Assert.Empty(Field<System.Collections.IDictionary>(mainForm, "autoSynchronizeTimers"));
+        }
+
         /// <summary>Runs the main window's message loop for a second.</summary>
         private static void Wait()
         {

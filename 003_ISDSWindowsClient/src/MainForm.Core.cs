@@ -775,19 +775,31 @@ namespace ISDSWindowsClient
         /// <summary>
         /// Writes the unread counts of the box into its node and the nodes of its received
         /// folders: "Přijaté (2)", the box node in bold while it has unread messages. The list of
-        /// the box's folder shown is refilled, though not for each message while the box is
-        /// synchronising: the synchronisation's end refills it.
+        /// the (shared) box's folder shown is refilled, though not for each message while the box
+        /// is synchronising: the synchronisation's end refills it.
         /// </summary>
         private void UpdateTreeViewDataBox(DataBox dataBox)
         {
             UpdateTreeViewDataBox("DATABOX", dataBox);
             if (selectedDataBox == dataBox && !dataBox.Synchronizing && selectedNodeName.StartsWith("DATABOX-"))
-                lvMessages.FillMessages(dataBox, lastFilledMessages, lastFilledCustomFolder);
+                RefillMessages(dataBox);
         }
 
         private void UpdateTreeViewSharedDataBox(SharedDataBox sharedDataBox)
         {
             UpdateTreeViewDataBox("SHAREDDATABOX", sharedDataBox.DataBox);
+            if (selectedSharedDataBox == sharedDataBox && !sharedDataBox.DataBox.Synchronizing && selectedNodeName.StartsWith("SHAREDDATABOX-"))
+                RefillMessages(sharedDataBox.DataBox);
+        }
+
+        /// <summary>
+        /// Refills the list with the last filter and folder. The count follows the rows; whether
+        /// it is shown stays as the folder's selection set it.
+        /// </summary>
+        private void RefillMessages(DataBox dataBox)
+        {
+            lvMessages.FillMessages(dataBox, lastFilledMessages, lastFilledCustomFolder);
+            tsslbSumCount.Text = lvMessages.Items.Count.ToString();
         }
 
         private void UpdateTreeViewDataBox(string prefix, DataBox dataBox)

@@ -78,9 +78,15 @@ namespace ISDSWindowsClient {
         /// Interval in minutes to check for new messages
         /// </summary>
         public decimal AutoSynchronizeIntervalInMinutes {
-            get { return nudAutoSynchronize.Value; }
-            // The control's designer range is 1 to 999, with a default of 5.
-            set { nudAutoSynchronize.Value = value; }
+            // Zero means automatic checking is off.
+            get { return cbAutoSynchronize.Checked ? nudAutoSynchronize.Value : 0; }
+            // The control's designer range is 1 to 999, with a default of 5. Values outside it
+            // leave the spinner as it is: 0 unticks the box and keeps the previous interval.
+            set {
+                if (value >= nudAutoSynchronize.Minimum && value <= nudAutoSynchronize.Maximum)
+                    nudAutoSynchronize.Value = value;
+                cbAutoSynchronize.Checked = value > 0;
+            }
         }
 
         /// <summary>

@@ -363,7 +363,7 @@ namespace ISDSLibrary
             // The system proxy is mirrored into SecureBlackbox, which does not use WebRequest
             // settings on its own. An https TSA goes through a CONNECT tunnel; http goes through a
             // plain HTTP proxy.
-            if (WebRequest.DefaultWebProxy != null)
+            if (WebRequest.DefaultWebProxy != null && !WebRequest.DefaultWebProxy.IsBypassed(new Uri(TSAserverURL)))
             {
                 IWebProxy proxy = WebRequest.DefaultWebProxy;
                 Uri proxyUri = proxy.GetProxy(new Uri(TSAserverURL));
@@ -751,7 +751,8 @@ namespace ISDSLibrary
                 var TSNode = xmlDocument.SelectSingleNode("//msgEnv:dmReturnedMessage/msgEnv:dmQTimestamp", nsmngr);
                 // Base64 payloads are replaced with their lengths before the XML is logged, which
                 // keeps the log small. This changes the caller's document in place.
-                TSNode.InnerText = TSNode.InnerText.Length.ToString();
+                if (TSNode != null)
+                    TSNode.InnerText = TSNode.InnerText.Length.ToString();
             }
             catch (XPathException) { }
 

@@ -103,7 +103,7 @@ namespace ISDSLibrary
 
         public string Encrypt(string clearText)
         {
-            byte[] clearData = System.Text.Encoding.ASCII.GetBytes(clearText);
+            byte[] clearData = System.Text.Encoding.UTF8.GetBytes(clearText);
             return Convert.ToBase64String(this.Encrypt(clearData));
         }
 
@@ -120,7 +120,9 @@ namespace ISDSLibrary
                 cryptstrm = this.DecryptToCryptoStream(cipherData);
 
                 rdr = new BinaryReader(cryptstrm);
-                count = rdr.Read(tempresult, 0, tempresult.Length);
+                int n;
+                while (count < tempresult.Length && (n = rdr.Read(tempresult, count, tempresult.Length - count)) > 0)
+                    count += n;
             }
             finally
             {
@@ -171,7 +173,7 @@ namespace ISDSLibrary
         public string Decrypt(string cipherText)
         {
             byte[] cipherData = Convert.FromBase64String(cipherText);
-            return Encoding.ASCII.GetString(this.Decrypt(cipherData));
+            return Encoding.UTF8.GetString(this.Decrypt(cipherData));
         }
 
         public void Clear()

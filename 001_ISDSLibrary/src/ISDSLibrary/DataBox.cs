@@ -968,7 +968,7 @@ namespace ISDSLibrary
                             // A message the user already marked as read locally is also marked as
                             // downloaded on the server, but only while its status is delivered (4)
                             // or accepted (5, 6).
-                            if (isReceived && cmi.otherInfo.isMarkedAsRead)
+                            if (isReceived && cmi.otherInfo.isMarkedAsRead && !eyeHoleOnly)
                             {
                                 //< dodána do DS, byla doručena fikcí, dodána do DS, byla doručena přihlášením
                                 if (MessageIsAccepted(status) || MessageIsDelivered(status))

@@ -959,7 +959,7 @@ Convert.ToInt32(oi.eyeHole).ToString() + ")", conn);
 			try
 			{
 				filePath = envelopeFile.FullName;
-				using (FileStream fs = envelopeFile.OpenWrite())
+				using (FileStream fs = envelopeFile.Open(FileMode.Create, FileAccess.Write))
 				{
 					using (StreamWriter sw = new StreamWriter(fs))
 					{
@@ -980,7 +980,7 @@ Convert.ToInt32(oi.eyeHole).ToString() + ")", conn);
 								Logs.AddErrorLog(string.Format("Nelze zapsat soubor \"{0}\", cesta mimo slozku \"{1}\"", filePath, folderPath));
 								continue;
 							}
-							using (FileStream fs = attachmentFile.OpenWrite())
+							using (FileStream fs = attachmentFile.Open(FileMode.Create, FileAccess.Write))
 							{
 								using (BinaryWriter bw = new BinaryWriter(fs))
 								{
@@ -1131,6 +1131,7 @@ Convert.ToInt32(oi.eyeHole).ToString() + ")", conn);
 				return result;
 			}
 
+			reader.Close();
 			return null;
 		}
 

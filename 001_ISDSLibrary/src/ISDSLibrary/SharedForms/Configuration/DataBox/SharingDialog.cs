@@ -168,13 +168,14 @@ namespace ISDSLibrary.SharedForms.Configuration.DataBox
             if (sharedForUser != null)
             {
                 lbRightsForUser.Text = String.Format("Oprávnění pro uživatele {0}:", sharedForUser.Login);
+                bool deleteIntoScrap = sharedForUser.SharingRights.DeleteIntoScrap;
                 cbDelivered.Checked = sharedForUser.SharingRights.Delivered;
                 cbSent.Checked = sharedForUser.SharingRights.Sent;
                 cbNew.Checked = sharedForUser.SharingRights.New;
                 cbPersonally.Checked = sharedForUser.SharingRights.Personally;
                 cbConcepts.Checked = sharedForUser.SharingRights.Concepts;
                 cbScrap.Checked = sharedForUser.SharingRights.Scrapped;
-                cbDeleteIntoScrap.Checked = sharedForUser.SharingRights.DeleteIntoScrap;
+                cbDeleteIntoScrap.Checked = deleteIntoScrap;
             }
             else
             {

@@ -54,10 +54,10 @@ namespace ISDSWindowsClient.Configuration.DataBox
         {
             get
             {
-                // Control.Visible reads false while any parent is hidden. Before this control is
-                // shown, both checks fail and the result is Unknown.
-                if (loginPassConfiguration1.Visible) return ISDSLibrary.DataBox.ConnectionType.LoginPass;
-                if (certConfiguration1.Visible) return certConfiguration1.Connection;
+                // Control.Visible reads false while any parent is hidden, so the panel docked by
+                // the Show methods is checked first.
+                if (loginPassConfiguration1.Dock == DockStyle.Fill || loginPassConfiguration1.Visible) return ISDSLibrary.DataBox.ConnectionType.LoginPass;
+                if (certConfiguration1.Dock == DockStyle.Fill || certConfiguration1.Visible) return certConfiguration1.Connection;
                 return ISDSLibrary.DataBox.ConnectionType.Unknown;
             }
 
@@ -80,9 +80,8 @@ namespace ISDSWindowsClient.Configuration.DataBox
         /// </summary>
         public bool ValidateForm()
         {
-            // Relies on Visible, so while a parent is hidden this always falls through to the
-            // certificate check.
-            if (loginPassConfiguration1.Visible)
+            // Checks the docked panel first, since Visible reads false while a parent is hidden.
+            if (loginPassConfiguration1.Dock == DockStyle.Fill || loginPassConfiguration1.Visible)
             {
                 return this.loginPassConfiguration1.loginPassConnect1.ValidateForm();
             }

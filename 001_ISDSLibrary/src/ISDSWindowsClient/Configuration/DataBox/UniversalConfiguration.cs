@@ -263,7 +263,7 @@ namespace ISDSWindowsClient.Configuration.DataBox
             }
 
             // Writing a probe file is the write-access check. Existence alone does not prove it.
-            var file = new FileInfo(System.IO.Path.Combine(folder, "test.txt"));
+            var file = new FileInfo(System.IO.Path.Combine(folder, "test_" + Guid.NewGuid().ToString("N") + ".txt"));
             try
             {
                 File.WriteAllText(file.FullName, "Test zápisu.");

@@ -132,7 +132,8 @@ namespace ISDSWindowsClient.Backup
                 this.bwBackup.CancelAsync();
                 this.btCancel.Enabled = false;
             }
-            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            else
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         private void btChooseFilename_Click(object sender, EventArgs e)
@@ -216,23 +217,29 @@ namespace ISDSWindowsClient.Backup
                             // the archive, so the copy is not taken from a file still in use, and
                             // it is reopened right after the entry is written.
                             if (isDataDat) ISDSDBDataSet.CloseConnection();
-                            ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(file);
-                            zipOutputStream.PutNextEntry(entry);
-                            using (FileStream inStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                            try
                             {
-                                int size;
-                                do
+                                ICSharpCode.SharpZipLib.Zip.ZipEntry entry = new ICSharpCode.SharpZipLib.Zip.ZipEntry(file);
+                                zipOutputStream.PutNextEntry(entry);
+                                using (FileStream inStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                                 {
-                                    // A break here leaves the current entry cut short. This is
-                                    // acceptable because a cancelled run deletes the whole
-                                    // archive.
-                                    if (this.bwBackup.CancellationPending) break;
-                                    size = inStream.Read(buffer, 0, buffer.Length);
-                                    zipOutputStream.Write(buffer, 0, size);
+                                    int size;
+                                    do
+                                    {
+                                        // A break here leaves the current entry cut short. This is
+                                        // acceptable because a cancelled run deletes the whole
+                                        // archive.
+                                        if (this.bwBackup.CancellationPending) break;
+                                        size = inStream.Read(buffer, 0, buffer.Length);
+                                        zipOutputStream.Write(buffer, 0, size);
+                                    }
+                                    while (size > 0);
                                 }
-                                while (size > 0);
                             }
-                            if (isDataDat) ISDSDBDataSet.ReopenConnection();
+                            finally
+                            {
+                                if (isDataDat) ISDSDBDataSet.ReopenConnection();
+                            }
                             // Progress counts files, not bytes. For example, with 4 files it
                             // reports 25, 50, 75 and 100 as each one finishes.
                             this.bwBackup.ReportProgress((progress + 1) * 100 / files.Count);

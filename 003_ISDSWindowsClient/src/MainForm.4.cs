@@ -878,7 +878,8 @@ namespace ISDSWindowsClient
                 {
                     return String.Compare(tx.Text, ty.Text);
                 }
-                else return 1;                
+                else if (!tx.Name.Contains("CUSTOMFOLDER") && !ty.Name.Contains("CUSTOMFOLDER")) return tx.Index.CompareTo(ty.Index);
+                else return tx.Name.Contains("CUSTOMFOLDER") ? 1 : -1;                
             }
         }
     }

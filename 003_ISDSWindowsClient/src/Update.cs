@@ -37,8 +37,8 @@ namespace ISDSWindowsClient
             string dmAttachmentOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DMAttachments");
             string signedMessagesOldLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "signedMessages");
 
-            // Each move happens only when the new location is still missing, so running this again
-            // after a successful move does nothing.
+            // File moves happen only when the new location is still missing and directory moves only
+            // while the old directory exists, so running this again after a successful move does nothing.
             CopyAndDeleteFile(databaseFileOldLoc, ISDSDBDataSet.datadatFile);
             CopyAndDeleteFile(configFileOldLoc, Config.configFileName);
             CopyAndDeleteDirectory(dmAttachmentOldLoc, ISDSDBDataSet.AttachmentDirectory);
@@ -78,42 +78,42 @@ namespace ISDSWindowsClient
             // aby se nemazalo, pokud nelze soubor zkopirovat
             bool delete = true;
 
-            // An existing target directory is never touched, even if it is empty. Subdirectories
-            // of the old directory are not copied.
-            if (!diNew.Exists)
-                if (diOld.Exists)
-                {
+            // Files still left in the old directory are moved into the target directory, which is
+            // created when missing. Subdirectories of the old directory are not copied.
+            if (diOld.Exists)
+            {
+                if (!diNew.Exists)
                     diNew.Create();
-                    FileInfo huhu;
-                    foreach (FileInfo fi in diOld.GetFiles())
+                FileInfo huhu;
+                foreach (FileInfo fi in diOld.GetFiles())
+                {
+                    // A file left in the target by an earlier run is overwritten. A failing
+                    // copy is not caught and ends the whole upgrade.
+                    huhu = fi.CopyTo(Path.Combine(diNew.FullName, fi.Name), true);
+                    try
                     {
-                        // The target was just created, so name clashes cannot occur. A failing
-                        // copy is not caught and ends the whole upgrade.
-                        huhu = fi.CopyTo(Path.Combine(diNew.FullName, fi.Name));
-                        try
-                        {
-                            if (huhu != null && huhu.Exists)
-                                fi.Delete();
-                        }
-                        catch (Exception)
-                        {
-                            // Keep the old directory if any source file could not be removed.
-                            delete = false;
-                        }
+                        if (huhu != null && huhu.Exists)
+                            fi.Delete();
                     }
-                    if (delete)
+                    catch (Exception)
                     {
-                        try
-                        {
-                            // This is a non-recursive delete, so it fails while subdirectories
-                            // remain. That failure is ignored and the old directory stays.
-                            diOld.Delete();
-                        }
-                        catch (Exception)
-                        {
-                        }
+                        // Keep the old directory if any source file could not be removed.
+                        delete = false;
                     }
                 }
+                if (delete)
+                {
+                    try
+                    {
+                        // This is a non-recursive delete, so it fails while subdirectories
+                        // remain. That failure is ignored and the old directory stays.
+                        diOld.Delete();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
 
         }
 

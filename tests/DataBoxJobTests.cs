@@ -11,6 +11,7 @@ using ISDS;
 using ISDSLibrary;
 using ISDSLibrary.SharedForms.Configuration.DataBox;
 using ISDSWindowsClient;
+using ISDSWindowsClient.Configuration.DataBox;
 using Mono.Data.Sqlite;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -405,6 +406,32 @@ namespace Tests
                 DataBox kept = Config.Load().users.FindUser("tester").DataBoxes.dataBoxesList.Single();
                 Assert.Equal((null, false), (kept.Password, kept.EnteredPass));
             }
+        }
+
+        [Fact]
+        public void Sharing_SwitchingToAnotherUserKeepsThatUsersRightToDeleteIntoTheTrash()
+        {
+            DataBoxSharing sharing = new DataBoxSharing { SharingName = "Alfa sdílená" };
+            sharing.SharingForUsers.Add(new SharedForUser { Login = "karel", SharingRights = new SharingRights { Delivered = true, Scrapped = true, DeleteIntoScrap = true } });
+            sharing.SharingForUsers.Add(new SharedForUser { Login = "lucie", SharingRights = new SharingRights { Sent = true, Scrapped = true, DeleteIntoScrap = true } });
+            using (SharingDialog dialog = new SharingDialog(sharing, new List<PossibleSharingUser>()))
+            {
+                dialog.Show();
+                ((ListBox)dialog.Controls.Find("listboxUsers", true).Single()).SelectedIndex = 1;
+
+                Assert.True(sharing.SharingForUsers[1].SharingRights.DeleteIntoScrap);
+                Assert.True(((CheckBox)dialog.Controls.Find("cbDeleteIntoScrap", true).Single()).Checked);
+            }
+        }
+
+        [Fact]
+        public void AttachmentFolderCheckLeavesTheFilesThatAreInTheFolder()
+        {
+            File.WriteAllText(Path.Combine(folder, "test.txt"), "Moje poznámky");
+            using (UniversalConfiguration universal = new UniversalConfiguration { SaveAttachmentsToFolderWhenDownloaded = true, SaveAttachmentsFolderPath = folder })
+                Assert.True(universal.ValidateFolderForSavingAttachments());
+
+            Assert.Equal("Moje poznámky", File.ReadAllText(Path.Combine(folder, "test.txt")));
         }
     }
 

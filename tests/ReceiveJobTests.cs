@@ -342,6 +342,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Receive_SavesEnvelopeAndAttachmentsIntoTheBoxsFolderOverLongerFilesLeftThere()
+        {
+            string id = SendFromBToA(NewSubject("Rozhodnutí"));
+            string saved = Path.Combine(folder, "přílohy", DateTime.Today.ToString("yyyy-MM"), "doručené");
+            string envelope = Path.Combine(saved, id + ".txt"), attachment = Path.Combine(saved, id + "_priloha.txt");
+            Directory.CreateDirectory(saved);
+            File.WriteAllText(envelope, new string('x', 10000));
+            File.WriteAllText(attachment, "Dřívější a delší příloha");
+            StartProgram(user =>
+            {
+                user.DataBoxes.dataBoxesList[0].SaveAttachmentsToFolderWhenDownloaded = true;
+                user.DataBoxes.dataBoxesList[0].SaveAttachmentsFolderPath = Path.Combine(folder, "přílohy");
+            });
+
+            ReceiveFromToolbar();
+
+            Assert.Equal("Příloha", File.ReadAllText(attachment));
+            Assert.EndsWith("Uloženo automaticky aplikací Recomando." + Environment.NewLine, File.ReadAllText(envelope));
+        }
+
+        [Fact]
         public void BackgroundSynchronization_AtStartAndByTimer_ReceivesAndWarnsOnceOfPasswordExpiry()
         {
             string atStart = SendFromBToA(NewSubject("Při startu"));

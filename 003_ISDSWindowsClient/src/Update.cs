@@ -84,15 +84,15 @@ namespace ISDSWindowsClient
             {
                 if (!diNew.Exists)
                     diNew.Create();
-                FileInfo huhu;
+                FileInfo copiedFile;
                 foreach (FileInfo fi in diOld.GetFiles())
                 {
                     // A file left in the target by an earlier run is overwritten. A failing
                     // copy is not caught and ends the whole upgrade.
-                    huhu = fi.CopyTo(Path.Combine(diNew.FullName, fi.Name), true);
+                    copiedFile = fi.CopyTo(Path.Combine(diNew.FullName, fi.Name), true);
                     try
                     {
-                        if (huhu != null && huhu.Exists)
+                        if (copiedFile != null && copiedFile.Exists)
                             fi.Delete();
                     }
                     catch (Exception)

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace ISDSWindowsClient
 {
     /// <summary>
-    /// The main window's tree of the user's boxes and folders (node names: MainForm.2.cs). Only
+    /// The main window's tree of the user's boxes and folders (node names: MainForm.FoldersAndMessages.cs). Only
     /// custom folder nodes can be renamed in place.
     /// </summary>
     public class LeftTreeView : TreeView

@@ -7,7 +7,7 @@ export MONO_IOMAP=all
 source ./printer.sh
 port="${ISDS_PORT:-8090}"
 dotnet build ISDS.sln -nologo -v q   # also makes the install folder's data.dat again when a first start moved it
-bin="$PWD/003_ISDSWindowsClient/bin/Debug/net48"
+bin="$PWD/ISDSWindowsClient/bin/Debug/net48"
 cfg="$bin/ISDSWindowsClient.exe.config"
 sed -i -e "s|key=\"ISDSServiceAddress\" value=\"[^\"]*\"|key=\"ISDSServiceAddress\" value=\"http://127.0.0.1:$port\"|" \
        -e "s|key=\"ISDSCertificateServiceAddress\" value=\"[^\"]*\"|key=\"ISDSCertificateServiceAddress\" value=\"https://127.0.0.1:$port\"|" \

@@ -1,5 +1,5 @@
 // Stand-in for the ISDS web services: the operations the client calls, one method per operation with the
-// request and response types of the client proxies in 002_ISDS, computed from ServerState for the
+// request and response types of the client proxies in ISDS, computed from ServerState for the
 // logged-in user and data box.
 using System;
 using System.Collections.Generic;

@@ -68,7 +68,7 @@ namespace ISDSWindowsClient
         }
 
         /// <summary>
-        /// Universal settings of the panel shown now (DataBoxConfiguration.Connection reads the visible panel).
+        /// Universal settings of the panel shown now (DataBoxConfiguration.Connection reads the docked panel).
         /// </summary>
         private UniversalConfiguration ShownUniversalConfiguration
         {

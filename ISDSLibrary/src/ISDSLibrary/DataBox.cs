@@ -1008,14 +1008,12 @@ namespace ISDSLibrary
                             string accepterName1Of2 = null, senderName1Of2 = null, note1Of2 = null;
                             StatisticData.LoadedStaticticData.StartDownloadMessagesAction(StatisticData.MeasurementType.Disk);
                             // A record without complete content may still exist. Its user-entered
-                            // reader, sender and note are saved first and put back after the
-                            // record is deleted and saved again.
+                            // reader, sender and note are read first; the record is deleted only
+                            // after the message is saved again, and they are put back then.
                             int? idOld = ISDSDBDataSet.GetMessageId(m.DM.ID, dataBoxGuid, isReceived);
                             if (idOld.HasValue)
                             {
                                 ISDSDBDataSet.GetMessageOwnAttributes(idOld.Value, out accepterName1Of2, out senderName1Of2, out note1Of2);
-                                //Remove from db, because problems with forign key constraint ISDSCompleteMessagesIds_refferencesIsds
-                                ISDSDBDataSet.DeleteMessageFromDB(idOld.Value); //Delete conrete message
                             }
                             StatisticData.LoadedStaticticData.PauseDownloadMessagesAction(StatisticData.MeasurementType.Disk);
 
@@ -1068,6 +1066,8 @@ namespace ISDSLibrary
                             if (messageIsInfoDownloadedAsNew)
                             {
                                 StatisticData.LoadedStaticticData.StartDownloadMessagesAction(StatisticData.MeasurementType.Disk);
+                                //Remove from db, because problems with forign key constraint ISDSCompleteMessagesIds_refferencesIsds
+                                ISDSDBDataSet.DeleteMessageFromDB(idOld.Value); //Delete conrete message
                                 if (!String.IsNullOrEmpty(accepterName1Of2))
                                     ISDSDBDataSet.SetMessageReadByUser(cmi.otherInfo.id, accepterName1Of2);
                                 if (!String.IsNullOrEmpty(senderName1Of2))

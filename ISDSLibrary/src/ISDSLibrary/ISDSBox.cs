@@ -482,9 +482,11 @@ namespace ISDSLibrary
 
             string readByUser, sentByUser, note;
             ISDSDBDataSet.GetMessageOwnAttributes(cmi.otherInfo.id, out readByUser, out sentByUser, out note);
-            ISDSDBDataSet.DeleteMessageFromDB(cmi.otherInfo.id);
+            int oldId = cmi.otherInfo.id;
             bool invalid, error;
             ISDSDBDataSet.SaveMessageToDB(data, dataBox, isReceived, ref cmi, out invalid, out error);
+            // The saved record goes only once the new one stands.
+            ISDSDBDataSet.DeleteMessageFromDB(oldId);
             if (!String.IsNullOrEmpty(readByUser))
                 ISDSDBDataSet.SetMessageReadByUser(cmi.otherInfo.id, readByUser);
             if (!String.IsNullOrEmpty(sentByUser))

@@ -227,6 +227,23 @@ namespace Tests
         }
 
         [Fact]
+        public void RestoreWithTheDataFolderNotSetReportsAnErrorAndNoSuccess()
+        {
+            RestoreBackup.dataDirectory = null;
+            using (Modals modals = new Modals().On<RestoreBackup>(wizard =>
+            {
+                Click(wizard, "btNext");
+                Find<TextBox>(wizard, "tbBackupFile").Text = Path.Combine(folder, "zaloha.bak");
+                Click(wizard, "btNext");
+            }))
+            using (RestoreBackup restore = new RestoreBackup())
+            {
+                Assert.Equal(DialogResult.Cancel, restore.ShowDialog());
+                Assert.Equal(new ArgumentNullException("path").Message, modals.Texts.Single());
+            }
+        }
+
+        [Fact]
         public void MassExportWritesTheTickedReceivedMessagesOfTheSelectedBox()
         {
             ISDSDBDataSet.OpenConnection();

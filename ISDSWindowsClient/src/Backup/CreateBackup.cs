@@ -172,15 +172,15 @@ namespace ISDSWindowsClient.Backup
         {
             this.bwBackup.ReportProgress(0);
 
-            // Every archive entry name is a path relative to dataDirectory, so the working
-            // directory must point there before any file is opened; the completion handler
-            // restores it.
-            Directory.SetCurrentDirectory(dataDirectory);
             System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
             // The same flags array is passed by ref to every GetSavedMessageFiles call.
             bool[] savedFileFlags = null;
             try
             {
+                // Every archive entry name is a path relative to dataDirectory, so the working
+                // directory must point there before any file is opened; the completion handler
+                // restores it.
+                Directory.SetCurrentDirectory(dataDirectory);
                 foreach (DataBox databox in this.databoxes)
                 {
                     if (this.bwBackup.CancellationPending) break;

@@ -774,16 +774,16 @@ namespace ISDSWindowsClient.Backup
         private void bwRestore_DoWork(object sender, DoWorkEventArgs e)
         {
             bwRestore.ReportProgress(0);
-            // Every relative path below resolves against the current directory, so it must be the
-            // data folder. The current directory is process-wide and is put back in
-            // bwRestore_RunWorkerCompleted. With dataDirectory still null, the call throws and is
-            // reported as a general error.
-            Directory.SetCurrentDirectory(dataDirectory);
             zipException = null;
             anotherException = null;
             byte[] buffer = new byte[65535];
             try
             {
+                // Every relative path below resolves against the current directory, so it must be
+                // the data folder. The current directory is process-wide and is put back in
+                // bwRestore_RunWorkerCompleted. With dataDirectory still null, the call throws and
+                // is reported as a general error.
+                Directory.SetCurrentDirectory(dataDirectory);
                 // The archive password is always the fixed prefix plus the trimmed user text. If
                 // the password box is disabled or blank, the prefix alone is used. The same rule
                 // is rebuilt for the stream on line 791, so both places must change together.

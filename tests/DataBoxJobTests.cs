@@ -320,6 +320,13 @@ namespace Tests
                     // Uložit lies inside the window, where it can be clicked.
                     Button save = (Button)dialog.Controls.Find("btnOk", true).Single();
                     Assert.True(dialog.ClientRectangle.Contains(dialog.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))));
+                    // A folder for the attachments that doesn't exist is refused and the window stays open.
+                    Enter(loginPass, "tbSaveAttachmentsToFolder", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+                    CheckBox saveAttachments = (CheckBox)loginPass.Controls.Find("cbSaveAttachmentsToFolderWhenDownloaded", true).Single();
+                    saveAttachments.Checked = true;
+                    save.PerformClick();
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    saveAttachments.Checked = false;
                     save.PerformClick();
                 })
                 .On<RequiringPasswordForm>(dialog =>
@@ -354,7 +361,9 @@ namespace Tests
 
                 Assert.Equal(new[] {
                     "Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat.",
-                    "Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat." }, modals.Texts);
+                    "Byla indentifikována datová schránka s ID abc2def, kterou se podařilo úspěšně kontaktovat.",
+                    "Varování: Přílohy Vašich datových zpráv budou uloženy do zvolené složky na disku nešifrované a budou tak dostupné i ostatním uživatelům.",
+                    "Vybraná složka neexistuje." }, modals.Texts);
                 Assert.Equal("Alfa účtárna", Tree.Nodes.Find("DATABOX_" + boxA.DataBoxGuid, true).Single().Text);
 
                 StartProgram();

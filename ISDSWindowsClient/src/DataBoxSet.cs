@@ -143,11 +143,10 @@ namespace ISDSWindowsClient
         {
             if (dataBoxConfiguration1.ValidateForm())
             {
-                // With a LoginPass connection whose folder check fails, the certificate panel's
-                // folder check is still evaluated as a fallback, so both panels can be validated
-                // in that case.
-                if ((dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginPass &&
-                    dataBoxConfiguration1.loginPassConfiguration1.universalConfiguration1.ValidateFolderForSavingAttachments()) ||
+                // Only the folder of the chosen connection's panel is checked; it is the one saved
+                // below.
+                if (dataBoxConfiguration1.Connection == DataBox.ConnectionType.LoginPass ?
+                    dataBoxConfiguration1.loginPassConfiguration1.universalConfiguration1.ValidateFolderForSavingAttachments() :
                     dataBoxConfiguration1.certConfiguration1.universalConfiguration1.ValidateFolderForSavingAttachments())
                 {
                     // Reset runs before the new values are written, so fields of the connection

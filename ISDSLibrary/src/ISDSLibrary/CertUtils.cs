@@ -35,6 +35,7 @@ namespace ISDSLibrary
         private const short PDF_SIGNATURE_TYPE_MDP = 2;
 
         public static TElX509Certificate timeStampAuthorityCert = null;
+        private static string timeStampAuthorityHost = null;
 
         public static X509CertificateCollection GetX509StoreCertificates()
         {
@@ -345,6 +346,8 @@ namespace ISDSLibrary
         {
             TElHTTPTSPClient tspClient = new TElHTTPTSPClient();
             TElHTTPSClient http = new TElHTTPSClient();
+            // The validate handler checks the server's certificate against this host.
+            timeStampAuthorityHost = new Uri(TSAserverURL).Host;
             http.OnCertificateValidate += HTTPClient_OnCertificateValidate;
 
             if (cert != null)
@@ -509,7 +512,8 @@ namespace ISDSLibrary
         private static void HTTPClient_OnCertificateValidate(object Sender, TElX509Certificate X509Certificate, ref bool Validate)
         {
             // Default to rejecting; the server certificate is accepted only when the .NET chain
-            // builds with the machine's default policy.
+            // builds with the machine's default policy and its DNS name (a leading "*." standing
+            // for one label) is the time-stamping server's host.
             Validate = false;
             if (X509Certificate == null) return;
 
@@ -517,7 +521,10 @@ namespace ISDSLibrary
             {
                 X509Certificate2 serverCert = new X509Certificate2(X509Certificate.CertificateBinary);
                 X509Chain chain = new X509Chain();
-                Validate = chain.Build(serverCert);
+                string name = serverCert.GetNameInfo(X509NameType.DnsName, false) ?? "";
+                int dot = timeStampAuthorityHost.IndexOf('.');
+                Validate = chain.Build(serverCert) && (string.Equals(name, timeStampAuthorityHost, StringComparison.OrdinalIgnoreCase)
+                    || name.StartsWith("*.") && dot > 0 && string.Equals(name.Substring(2), timeStampAuthorityHost.Substring(dot + 1), StringComparison.OrdinalIgnoreCase));
             }
             catch (System.Security.Cryptography.CryptographicException)
             {

@@ -158,12 +158,12 @@ namespace ISDSWindowsClient
             }
             else
             {
-                // Sub-item order must match the list view's column order; the empty first entry
-                // fills the slot of the main text column.
+                // Sub-item order must match the list view's column order; the first entry is the
+                // main text column, the subject.
                 List<String> lvisubitems = new List<string>();
                 lvi.Tag = cmi;
                 lvi.Text = cmi.Subject;
-                lvisubitems.Add("");
+                lvisubitems.Add(cmi.Subject);
                 // DateTime.MinValue means the time is unknown and is shown as empty.
                 lvisubitems.Add(cmi.DeliveryTime == DateTime.MinValue ? "" : cmi.DeliveryTime.ToString("g"));
                 lvisubitems.Add(cmi.Sender);
